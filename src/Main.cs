@@ -1,0 +1,134 @@
+using System;
+using System.Windows.Forms;
+
+namespace 生成二维码
+{
+    public partial class Main : Form
+    {
+        public Main()
+        {
+            InitializeComponent();
+        }
+        #region tabcontrol 删除对应的tabpage
+        /// <summary>
+        /// Removes from the end so the remaining indices stay valid while the collection shrinks.
+        /// Only one screen is shown at a time.
+        /// </summary>
+        private void TabPageRemove()
+        {
+            for (int i = tc_From.TabCount - 1; i >= 0; i--)
+            {
+                this.tc_From.TabPages.RemoveAt(i);
+            }
+        }
+
+        #endregion
+        private void btn_DGT_Click(object sender, EventArgs e)
+        {
+            TabPageRemove();
+            //实现tabpage和子窗体的绑定代码
+            TabPage tb = new TabPage();
+            tb.Name = "bomo";
+            tb.Text = "velrarix";
+            frmGDT frmzh = new frmGDT();
+            frmzh.TopLevel = false;
+            frmzh.Dock = DockStyle.Fill;
+            tb.Controls.Add(frmzh);
+            this.tc_From.TabPages.Add(tb);
+            this.tc_From.SelectedTab = tb;
+            frmzh.Show();
+        }
+
+        private void btn_HEF_Click(object sender, EventArgs e)
+        {
+            TabPageRemove();
+
+            TabPage tb = new TabPage();
+            tb.Name = "bomo";
+            tb.Text = "合肥";
+            frmHEF frmzh = new frmHEF();
+            frmzh.TopLevel = false;
+            frmzh.Dock = DockStyle.Fill;
+            tb.Controls.Add(frmzh);
+            this.tc_From.TabPages.Add(tb);
+            this.tc_From.SelectedTab = tb;
+            frmzh.Show();
+        }
+
+        /// <summary>
+        /// Opens frmGDT for the velrarix menu entry.
+        /// </summary>
+        private void 入库前打印标签ToolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+            TabPageRemove();
+
+            TabPage tb = new TabPage();
+            // All tabs share this name. Clearing first keeps two of them from coexisting.
+            tb.Name = "bomo";
+            tb.Text = "velrarix";
+            frmGDT frmzh = new frmGDT();
+            // A form must not be top-level before it is added to another control, or the add
+            // throws.
+            frmzh.TopLevel = false;
+            frmzh.Dock = DockStyle.Fill;
+            tb.Controls.Add(frmzh);
+            this.tc_From.TabPages.Add(tb);
+            this.tc_From.SelectedTab = tb;
+            frmzh.Show();
+        }
+
+        /// <summary>
+        /// Opens frmHEF for the 合肥 menu entry.
+        /// </summary>
+        private void 入库前打印标签ToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            TabPageRemove();
+
+            TabPage tb = new TabPage();
+            tb.Name = "bomo";
+            tb.Text = "合肥";
+            frmHEF frmzh = new frmHEF();
+            frmzh.TopLevel = false;
+            frmzh.Dock = DockStyle.Fill;
+            tb.Controls.Add(frmzh);
+            this.tc_From.TabPages.Add(tb);
+            this.tc_From.SelectedTab = tb;
+            frmzh.Show();
+        }
+
+        /// <summary>
+        /// Opens frmZHJ. The 自动生成 entry opens frmZHJWelvonor under the same tab text.
+        /// </summary>
+        private void 天合标签ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TabPageRemove();
+
+            TabPage tb = new TabPage();
+            tb.Name = "bomo";
+            tb.Text = "张家港";
+            frmZHJ frmzh = new frmZHJ();
+            frmzh.TopLevel = false;
+            frmzh.Dock = DockStyle.Fill;
+            tb.Controls.Add(frmzh);
+            this.tc_From.TabPages.Add(tb);
+            this.tc_From.SelectedTab = tb;
+            frmzh.Show();
+        }
+
+        private void 自动生成ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TabPageRemove();
+
+            TabPage tb = new TabPage();
+            tb.Name = "bomo";
+            tb.Text = "张家港";
+            frmZHJWelvonor frmzh = new frmZHJWelvonor();
+            frmzh.TopLevel = false;
+            frmzh.Dock = DockStyle.Fill;
+            tb.Controls.Add(frmzh);
+            this.tc_From.TabPages.Add(tb);
+            this.tc_From.SelectedTab = tb;
+            frmzh.Show();
+        }
+    }
+}
