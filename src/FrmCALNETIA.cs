@@ -3,7 +3,6 @@ using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 using Pivots;
 using Pivots.Commons;
-using Pivots.Serialize;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -73,7 +73,7 @@ namespace 生成二维码
         private void UpdateConfiguration()
         {
             string pwd = ConfigManager.ReadValueByKey(ConfigurationFile.AppConfig, "Password", "");          
-            if (pwd.ToLower() == "<default-password>")
+            if (pwd.ToLower() == "default_password_placeholder")
             {
                 pwd = EncryptHelper.AESEncrypt(pwd, null);
                 ConfigManager.UpdateOrCreateAppSetting(ConfigurationFile.AppConfig, "Password", pwd, "");

@@ -30,7 +30,7 @@ namespace 生成二维码
             TabPage tb = new TabPage();
             tb.Name = "bomo";
             tb.Text = "velrarix";
-            frmGDT frmzh = new frmGDT();
+            frmPrintout frmzh = new frmPrintout { Text = tb.Text };
             frmzh.TopLevel = false;
             frmzh.Dock = DockStyle.Fill;
             tb.Controls.Add(frmzh);
@@ -46,7 +46,7 @@ namespace 生成二维码
             TabPage tb = new TabPage();
             tb.Name = "bomo";
             tb.Text = "合肥";
-            frmHEF frmzh = new frmHEF();
+            frmPrintout frmzh = new frmPrintout { Text = tb.Text };
             frmzh.TopLevel = false;
             frmzh.Dock = DockStyle.Fill;
             tb.Controls.Add(frmzh);
@@ -56,7 +56,7 @@ namespace 生成二维码
         }
 
         /// <summary>
-        /// Opens frmGDT for the velrarix menu entry.
+        /// Opens frmPrintout as velrarix for the menu entry.
         /// </summary>
         private void 入库前打印标签ToolStripMenuItem2_Click(object sender, EventArgs e)
         {
@@ -66,7 +66,7 @@ namespace 生成二维码
             // All tabs share this name. Clearing first keeps two of them from coexisting.
             tb.Name = "bomo";
             tb.Text = "velrarix";
-            frmGDT frmzh = new frmGDT();
+            frmPrintout frmzh = new frmPrintout { Text = tb.Text };
             // A form must not be top-level before it is added to another control, or the add
             // throws.
             frmzh.TopLevel = false;
@@ -78,7 +78,7 @@ namespace 生成二维码
         }
 
         /// <summary>
-        /// Opens frmHEF for the 合肥 menu entry.
+        /// Opens frmPrintout as 合肥 for the menu entry.
         /// </summary>
         private void 入库前打印标签ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
@@ -87,7 +87,7 @@ namespace 生成二维码
             TabPage tb = new TabPage();
             tb.Name = "bomo";
             tb.Text = "合肥";
-            frmHEF frmzh = new frmHEF();
+            frmPrintout frmzh = new frmPrintout { Text = tb.Text };
             frmzh.TopLevel = false;
             frmzh.Dock = DockStyle.Fill;
             tb.Controls.Add(frmzh);
@@ -97,7 +97,7 @@ namespace 生成二维码
         }
 
         /// <summary>
-        /// Opens frmZHJ. The 自动生成 entry opens frmZHJWelvonor under the same tab text.
+        /// Opens frmPrintout as 张家港. The 自动生成 entry opens the same screen.
         /// </summary>
         private void 天合标签ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -106,7 +106,7 @@ namespace 生成二维码
             TabPage tb = new TabPage();
             tb.Name = "bomo";
             tb.Text = "张家港";
-            frmZHJ frmzh = new frmZHJ();
+            frmPrintout frmzh = new frmPrintout { Text = tb.Text };
             frmzh.TopLevel = false;
             frmzh.Dock = DockStyle.Fill;
             tb.Controls.Add(frmzh);
@@ -122,7 +122,7 @@ namespace 生成二维码
             TabPage tb = new TabPage();
             tb.Name = "bomo";
             tb.Text = "张家港";
-            frmZHJWelvonor frmzh = new frmZHJWelvonor();
+            frmPrintout frmzh = new frmPrintout { Text = tb.Text };
             frmzh.TopLevel = false;
             frmzh.Dock = DockStyle.Fill;
             tb.Controls.Add(frmzh);

@@ -5,10 +5,8 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using DevExpress.Data.Helpers;
 using DevExpress.XtraReports.UI;
 using Pivots.Commons;
-using Pivots.Data.Core;
 using Aspose.Cells;
 using 生成二维码.WebService;
 
@@ -569,7 +567,7 @@ namespace 生成二维码
                         }
                         // The machine value goes to the service together with the supplier code. A
                         // null or empty answer means the code is rejected and nothing is printed.
-                        var mch = SystemInfoHelper.Value();
+                        var mch = MachineCode.GetMachineCodeString();
                         // The service address is read from the "URL" app setting on each print.
                         var ws = new update { Url = System.Configuration.ConfigurationSettings.AppSettings["URL"] };
                         string str = ws.SupplierName(gysdmNo, mch);
