@@ -137,7 +137,7 @@ namespace 生成二维码
                 string text = "insert into Register(Name,Code,MachineCode,Role,RegisterTime,RegisterQuantity)";
                 text += " values(@Name,@Code,@MachineCode,@Role,@RegisterTime,@RegisterQuantity)";
                 SQLiteParameter[] parameters = new SQLiteParameter[]{
-                    SQLiteHelper.MakeSQLiteParameter("@name",DbType.String,name),
+                    SQLiteHelper.MakeSQLiteParameter("@Name",DbType.String,name),
                     SQLiteHelper.MakeSQLiteParameter("@Code",DbType.String,code),
                     SQLiteHelper.MakeSQLiteParameter("@MachineCode",DbType.String,machinecode),
                     SQLiteHelper.MakeSQLiteParameter("@Role",DbType.String,role),

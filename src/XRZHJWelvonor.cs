@@ -1,0 +1,11 @@
+using System.Data;
+using DevExpress.XtraReports.UI;
+
+namespace 生成二维码
+{
+    // Bare declaration so the build compiles; filled by its issue.
+    public class XRZHJWelvonor : XtraReport
+    {
+        public XRZHJWelvonor(DataTable dt) { }
+    }
+}

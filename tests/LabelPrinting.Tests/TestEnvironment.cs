@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using 生成二维码;
+
+// The forms share the files beside the exe (database, CONFIGURATION.XML, Role.txt, App.config).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LabelPrinting.Tests
+{
+    /// <summary>
+    /// The program's files laid out fresh for each test, the label service stand-in, and the
+    /// means to drive forms: their private handlers and the message boxes they show.
+    /// </summary>
+    public static class TestEnvironment
+    {
+        public static readonly string Base;
+        // Another port keeps test runs of several checkouts on one machine apart.
+        private static readonly string Port = Environment.GetEnvironmentVariable("LABEL_SERVICE_PORT") ?? "8731";
+        private static Process service;
+
+        static TestEnvironment()
+        {
+            // The program appends names straight to ApplicationBase, which ends with a separator
+            // for an exe; the test runner's domain under Mono gives it without one.
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetMethod("getSetup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(AppDomain.CurrentDomain, null);
+            setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+            Base = AppDomain.CurrentDomain.BaseDirectory;
+        }
+
+        /// <summary>
+        /// Restores the shipped settings, makes an empty database from Data/Label.sql, sets the
+        /// Role and, when code is given, registers this machine for it as FrmRole does.
+        /// </summary>
+        public static void Reset(string role = "供应商", string name = "恒达汽车零部件有限公司", string code = "G1001", bool registered = true)
+        {
+            File.Copy(Path.Combine(Base, "Pristine", "CONFIGURATION.XML"), Path.Combine(Base, "CONFIGURATION.XML"), true);
+            File.WriteAllText(Path.Combine(Base, "Role.txt"), "Role=" + role + Environment.NewLine);
+            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile,
+                File.ReadAllText(Path.Combine(Base, "Pristine", "App.config")).Replace(":8731/", ":" + Port + "/"));
+            System.Configuration.ConfigurationManager.RefreshSection("appSettings");
+            string db = Path.Combine(Base, "Data", "Label.db");
+            SQLiteConnection.ClearAllPools();
+            File.Delete(db);
+            SQLiteHelper.SetConnectionString(db, "", 3);
+            new SQLiteHelper().ExecuteNonQuery(File.ReadAllText(Path.Combine(Base, "Data", "Label.sql")));
+            if (registered)
+            {
+                Sql("insert into Register(Name,Code,MachineCode,Role,RegisterTime,RegisterQuantity) values(@p0,@p1,@p2,@p3,'2026-01-01 00:00:00',1)",
+                    name, code, MachineCode.GetMachineCodeString(), role);
+            }
+        }
+
+        /// <summary>Runs SQL on the program's database; values bind to @p0, @p1, ….</summary>
+        public static DataTable Sql(string sql, params object[] values)
+        {
+            return new SQLiteHelper().ExecuteQuery(sql, values.Select((v, i) => new SQLiteParameter("@p" + i, v)).ToArray());
+        }
+
+        /// <summary>Starts the label service stand-in on the port App.config names, once.</summary>
+        public static void StartService()
+        {
+            if (service != null && !service.HasExited)
+            {
+                return;
+            }
+            service = Process.Start(new ProcessStartInfo("mono", "LabelService.exe " + Port)
+            {
+                WorkingDirectory = Base,
+                UseShellExecute = false
+            });
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => StopService();
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => StopService();
+            for (int i = 0; i < 50; i++)
+            {
+                try
+                {
+                    using (new System.Net.Sockets.TcpClient("127.0.0.1", int.Parse(Port)))
+                    {
+                        return;
+                    }
+                }
+                catch (System.Net.Sockets.SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+        }
+
+        public static void StopService()
+        {
+            if (service != null && !service.HasExited)
+            {
+                service.Kill();
+                service.WaitForExit();
+            }
+            service = null;
+        }
+
+        /// <summary>
+        /// Runs action and answers every message box it shows by closing it; returns their texts.
+        /// </summary>
+        public static List<string> Messages(Action action)
+        {
+            List<string> texts = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        texts.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
+        /// <summary>Calls a form's private method, such as a click handler.</summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            try
+            {
+                return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        /// <summary>Reads a form's private field, such as a designer control.</summary>
+        public static T Field<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>Clicks a tree node of FrmMain as a user does.</summary>
+        public static void ClickNode(FrmMain main, TreeNode node)
+        {
+            Call(main, "TreeView1_NodeMouseClick", main, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+        }
+    }
+}
