@@ -127,6 +127,34 @@ namespace LabelPrinting.Tests
             return texts;
         }
 
+        /// <summary>
+        /// Runs action and answers the file dialog it opens by typing path and pressing Open.
+        /// </summary>
+        public static void ChooseFile(string path, Action action)
+        {
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Assembly == typeof(Form).Assembly && f.GetType().Name != "MessageBoxForm");
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        // The file name box is the plain combo box left empty; the other shows the filter.
+                        All(dialog).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = path;
+                        All(dialog).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         /// <summary>Calls a form's private method, such as a click handler.</summary>
         public static object Call(object target, string method, params object[] args)
         {
