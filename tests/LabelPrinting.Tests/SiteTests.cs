@@ -1,0 +1,211 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+using Xunit;
+using 生成二维码;
+using static LabelPrinting.Tests.TestEnvironment;
+
+namespace LabelPrinting.Tests
+{
+    public class SiteTests
+    {
+        [Fact]
+        public void VelrarixChecksSupplierAndRowThenPrintsTheChosenNumberOfLabels()
+        {
+            Reset();
+            StartService();
+            KeepAppSettings();
+            using (FrmMain main = new FrmMain())
+            {
+                Form form = Open(main, "velrarix");
+                Action<string, string> import = (code, material) => ChooseFile(Sheet("velrarix",
+                    (1, new[] { "ASN提货单号", "", "ASN001" }), (5, new[] { "供应商编码", "", code }),
+                    (9, new[] { "1", "6600012345", "支架", "100", "个", "B01" }),
+                    (10, new[] { "2", material, "螺栓", "50", "个", "B02" })), () => Click(form, "btn_execl"));
+                DataGridView grid = Field<DataGridView>(form, "dgv_execl");
+                Field<NumericUpDown>(form, "nud_dysl").Value = 2;
+                Field<TextBox>(form, "txt_gyswlh").Text = "GW-01";
+                Field<TextBox>(form, "txt_sl").Text = "25";
+
+                import("ZZZ", "6600012346");
+                Assert.Equal(new[] { "供应商编号不正确!" }, Messages(() => Click(form, "btn_Print")));
+                Assert.Equal(new[] { "第2列，第11行物料号不能为空!\r\n" }, Messages(() => import("G1001", "")));
+                Assert.Equal(0, grid.Rows.Count);
+                import("G1001", "6600012346");
+                Assert.Equal(new[] { "请选择一行数据!" }, Messages(() => Click(form, "btn_Print")));
+
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                string pages = Printed(() => Click(form, "btn_Print"));
+                Assert.Contains("第2页", pages);
+                Assert.DoesNotContain("第3页", pages);
+                Assert.Contains("xrtc_gysmc: 恒达汽车零部件有限公司", pages);
+                Assert.Contains("xrbc_ewm: (ASN001|2|6600012346|GW-01|25|B02|G1001)", pages);
+            }
+        }
+
+        [Fact]
+        public void HefeiRefusesAnEmptyRequiredColumnAndPrintsALabelPerRow()
+        {
+            Reset();
+            using (FrmMain main = new FrmMain())
+            {
+                Form form = Open(main, "合肥");
+                string[] row = { "6600012345", "支架", "A型", "100", "个", "B01", "G1001", "恒达", "2026-01-05" };
+                Assert.Equal(new[] { "第3列，第1行数量为空！\r\n" }, Messages(() => ChooseFile(Sheet("合肥",
+                    (1, row), (2, row.Select((v, i) => i == 3 ? "" : v).ToArray())), () => Click(form, "btn_execl"))));
+                Assert.Equal(new[] { "信息列表不能为空" }, Messages(() => Click(form, "btn_Print")));
+
+                ChooseFile(Sheet("合肥", (1, row), (3, row.Select(v => v.Replace("12345", "12346")).ToArray())), () => Click(form, "btn_execl"));
+                string pages = Printed(() => Click(form, "btn_Print"));
+                Assert.Contains("第2页\r\nxrTableCell1: 物料号\r\nxrtc_wlh: 6600012346", pages);
+                Assert.Contains("xrtc_scrq: " + DateTime.Parse("2026-01-05"), pages);
+            }
+        }
+
+        [Fact]
+        public void ZhangjiagangPrintsALabelPerRow()
+        {
+            Reset();
+            using (FrmMain main = new FrmMain())
+            {
+                Form form = Open(main, "张家港");
+                ChooseFile(Sheet("张家港", (1, new[] { "6600012345", "支架", "100", "B01", "G1001", "恒达", "SH01", "2026-01-05" }),
+                    (2, new[] { "6600012346", "螺栓", "50", "B02", "G1001", "恒达", "SH01", "2026-01-05" })), () => Click(form, "btn_execl"));
+                string pages = Printed(() => Click(form, "btn_Print"));
+                Assert.Contains("第1页\r\nxrTableCell1: 零件号\r\nxrtc_ljh: 6600012345", pages);
+                Assert.Contains("xrtc_ljh: 6600012346\r\nxrTableCell2: 零件名称\r\nxrtc_ljmc: 螺栓", pages);
+            }
+        }
+
+        [Fact]
+        public void BoxLabelsCarryQrPayloadAndTargetLocation()
+        {
+            Reset();
+            using (FrmMain main = new FrmMain())
+            {
+                Form form = Open(main, "张家港客户箱标签");
+                Assert.Equal(new[] { "信息列表不能为空" }, Messages(() => Click(form, "btn_Print")));
+                ChooseFile(Sheet("张家港客户箱标签", Lines()), () => Click(form, "btn_execl"));
+                form.Controls.Find("txt_mbkw", true)[0].Text = "A-01-02";
+                string pages = Printed(() => Click(form, "btn_Print"));
+                Assert.Contains("第3页", pages);
+                Assert.Equal(3, pages.Split(new[] { "xrtc_mbkw: A-01-02" }, StringSplitOptions.None).Length - 1);
+                Assert.Contains("xrbc_ewm: (S003|BOX|PO9|6600023456|K2|5|L2||G1002|ZJG|B)", pages);
+            }
+        }
+
+        [Fact]
+        public void ShippingNoteListsThePartsOfEachShipment()
+        {
+            Reset();
+            using (FrmMain main = new FrmMain())
+            {
+                Form form = Open(main, "张家港采购货运单");
+                Assert.Equal(new[] { "信息列表不能为空" }, Messages(() => Click(form, "btn_Print")));
+                ChooseFile(Sheet("张家港采购货运单", Lines()), () => Click(form, "btn_execl"));
+                string pages = Printed(() => Click(form, "btn_Print"));
+                // Two shipments: HYD1 with two packages of 6600012345 (20 in all), HYD2 with one of
+                // 6600023456. Only the listing is checked until XRZQZASN (issue 8) is merged.
+                Assert.Contains("HYD1", pages);
+                Assert.Contains("6600012345", pages);
+                Assert.Contains("HYD2", pages);
+                Assert.Contains("6600023456", pages);
+            }
+        }
+
+        /// <summary>Three box lines: two packages of one part on HYD1, one of another on HYD2.</summary>
+        private static (int, string[])[] Lines()
+        {
+            return new[]
+            {
+                (1, new[] { "6600012345", "PO8", "K1", "支架", "恒达", "G1001", "10", "A", "L1", "HYD1", "S001", "BOX", "ZJG" }),
+                (2, new[] { "6600012345", "PO8", "K1", "支架", "恒达", "G1001", "10", "A", "L1", "HYD1", "S002", "BOX", "ZJG" }),
+                (3, new[] { "6600023456", "PO9", "K2", "螺栓", "远航", "G1002", "5", "B", "L2", "HYD2", "S003", "BOX", "ZJG" })
+            };
+        }
+
+        /// <summary>Shows the main window, clicks the entry's 打印标签 node and returns its screen.</summary>
+        private static Form Open(FrmMain main, string entry)
+        {
+            main.Show();
+            ClickNode(main, Field<TreeView>(main, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == entry).Nodes[0]);
+            return (Form)Field<TabControl>(main, "tc_From").SelectedTab.Controls[0];
+        }
+
+        /// <summary>
+        /// Under Mono the first web service client (or System.Web helper) installs the web
+        /// configuration system, which without an entry assembly, as in the test runner's domain,
+        /// reads no appSettings: the "URL" the velrarix print reads would be null. After making
+        /// one, the application's configuration systems are put back.
+        /// </summary>
+        private static void KeepAppSettings()
+        {
+            Activator.CreateInstance(typeof(FrmMain).Assembly.GetType("生成二维码.WebService.update"));
+            typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null,
+                Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+            typeof(ConfigurationSettings).GetField("config", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null,
+                typeof(ConfigurationSettings).Assembly.GetType("System.Configuration.DefaultConfig").GetMethod("GetInstance").Invoke(null, null));
+        }
+
+        private static void Click(Form form, string button)
+        {
+            ((Button)form.Controls.Find(button, true)[0]).PerformClick();
+        }
+
+        /// <summary>A copy of the shipped template with the given sheet rows written in.</summary>
+        private static string Sheet(string template, params (int Row, string[] Values)[] rows)
+        {
+            XSSFWorkbook book;
+            using (FileStream stream = File.OpenRead(Path.Combine(Base, "ExeclTemplate", template + ".xlsx")))
+            {
+                book = new XSSFWorkbook(stream);
+            }
+            ISheet sheet = book.GetSheetAt(0);
+            foreach (var row in rows)
+            {
+                IRow sheetRow = sheet.GetRow(row.Row) ?? sheet.CreateRow(row.Row);
+                for (int i = 0; i < row.Values.Length; i++)
+                {
+                    (sheetRow.GetCell(i) ?? sheetRow.CreateCell(i)).SetCellValue(row.Values[i]);
+                }
+            }
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            using (FileStream stream = File.Create(path))
+            {
+                book.Write(stream);
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// Runs action, reads the pages of the report preview it opens and prints them; checks
+        /// they reached the printer.
+        /// </summary>
+        private static string Printed(Action action)
+        {
+            string pages = null;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form preview = Application.OpenForms["ReportPreview"];
+                    if (preview != null)
+                    {
+                        timer.Stop();
+                        pages = preview.Controls["txt_Pages"].Text;
+                        ((Button)preview.Controls["btn_Print"]).PerformClick();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            Assert.EndsWith(pages, File.ReadAllText(Path.Combine(Base, "Printer", "Default.txt")));
+            return pages;
+        }
+    }
+}
