@@ -1,8 +1,6 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
@@ -19,7 +17,6 @@ namespace LabelPrinting.Tests
         {
             Reset();
             StartService();
-            KeepAppSettings();
             using (FrmMain main = new FrmMain())
             {
                 Form form = Open(main, "velrarix");
@@ -135,21 +132,6 @@ namespace LabelPrinting.Tests
             main.Show();
             ClickNode(main, Field<TreeView>(main, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == entry).Nodes[0]);
             return (Form)Field<TabControl>(main, "tc_From").SelectedTab.Controls[0];
-        }
-
-        /// <summary>
-        /// Under Mono the first web service client (or System.Web helper) installs the web
-        /// configuration system, which without an entry assembly, as in the test runner's domain,
-        /// reads no appSettings: the "URL" the velrarix print reads would be null. After making
-        /// one, the application's configuration systems are put back.
-        /// </summary>
-        private static void KeepAppSettings()
-        {
-            Activator.CreateInstance(typeof(FrmMain).Assembly.GetType("生成二维码.WebService.update"));
-            typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null,
-                Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
-            typeof(ConfigurationSettings).GetField("config", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null,
-                typeof(ConfigurationSettings).Assembly.GetType("System.Configuration.DefaultConfig").GetMethod("GetInstance").Invoke(null, null));
         }
 
         private static void Click(Form form, string button)

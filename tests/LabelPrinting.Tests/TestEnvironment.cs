@@ -46,7 +46,7 @@ namespace LabelPrinting.Tests
             File.WriteAllText(Path.Combine(Base, "Role.txt"), "Role=" + role + Environment.NewLine);
             File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile,
                 File.ReadAllText(Path.Combine(Base, "Pristine", "App.config")).Replace(":8731/", ":" + Port + "/"));
-            System.Configuration.ConfigurationManager.RefreshSection("appSettings");
+            KeepAppSettings();
             string db = Path.Combine(Base, "Data", "Label.db");
             SQLiteConnection.ClearAllPools();
             File.Delete(db);
@@ -57,6 +57,21 @@ namespace LabelPrinting.Tests
                 Sql("insert into Register(Name,Code,MachineCode,Role,RegisterTime,RegisterQuantity) values(@p0,@p1,@p2,@p3,'2026-01-01 00:00:00',1)",
                     name, code, MachineCode.GetMachineCodeString(), role);
             }
+        }
+
+        /// <summary>
+        /// Under Mono the first web service client (or System.Web helper) installs the web
+        /// configuration system, which without an entry assembly, as in the test runner's domain,
+        /// reads no appSettings: the "URL" the velrarix print reads would be null. After making
+        /// one, the application's configuration systems are put back.
+        /// </summary>
+        private static void KeepAppSettings()
+        {
+            Activator.CreateInstance(typeof(FrmMain).Assembly.GetType("生成二维码.WebService.update"));
+            typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null,
+                Activator.CreateInstance(typeof(System.Configuration.ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+            typeof(System.Configuration.ConfigurationSettings).GetField("config", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null,
+                typeof(System.Configuration.ConfigurationSettings).Assembly.GetType("System.Configuration.DefaultConfig").GetMethod("GetInstance").Invoke(null, null));
         }
 
         /// <summary>Runs SQL on the program's database; values bind to @p0, @p1, ….</summary>
