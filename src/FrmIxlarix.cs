@@ -584,7 +584,7 @@ namespace 生成二维码
                         {
                             // A spec whose fractional part is zero is written as a whole number.
                             // Example: "12.00" becomes "12".
-                            if (!(Convert.ToDecimal(spec.Split('.')[1]) > 0))
+                            if (!(Convert.ToDecimal(spec) % 1 > 0))
                             {
                                 spec = Convert.ToInt32(Convert.ToDecimal(spec)).ToString();
                             }
@@ -735,7 +735,7 @@ namespace 生成二维码
                         string spec = SelMaterialInfoSpec(MaterialCode, SupplierCode);
                         if (Convert.ToDecimal(spec) > 0)
                         {
-                            if (!(Convert.ToDecimal(spec.Split('.')[1]) > 0))
+                            if (!(Convert.ToDecimal(spec) % 1 > 0))
                             {
                                 spec = Convert.ToInt32(Convert.ToDecimal(spec)).ToString();
                             }
@@ -894,7 +894,7 @@ namespace 生成二维码
                         string spec = SelMaterialInfoSpec(MaterialCode, SupplierCode);
                         if (Convert.ToDecimal(spec) > 0)
                         {
-                            if (!(Convert.ToDecimal(spec.Split('.')[1]) > 0))
+                            if (!(Convert.ToDecimal(spec) % 1 > 0))
                             {
                                 spec = Convert.ToInt32(Convert.ToDecimal(spec)).ToString();
                             }

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Web;
 using System.Xml;
+using Newtonsoft.Json;
 
 namespace 生成二维码
 {
@@ -14,7 +14,9 @@ namespace 生成二维码
     {
         /// <summary>
         /// Posts the fields form-encoded to url/methodName and returns the text the service wraps
-        /// in its string element. Network and parse errors are thrown to the caller.
+        /// in its string element. When the service cannot be reached or fails, it returns a failure
+        /// answer in the service's form ({"Status":"false","Data":"","Message":error}), so the
+        /// callers' own failure branch shows the error. Parse errors are thrown to the caller.
         /// </summary>
         public static string HttpPostWebService(string url, string methodName, Dictionary<string, string> fields, Encoding encoding)
         {
@@ -25,9 +27,11 @@ namespace 生成二维码
                 {
                     body.Append("&");
                 }
-                body.Append(HttpUtility.UrlEncode(field.Key, encoding));
+                // WebUtility (UTF-8, as every caller passes): System.Web's HttpUtility makes Mono
+                // switch to the web configuration, after which appSettings read back empty.
+                body.Append(WebUtility.UrlEncode(field.Key));
                 body.Append("=");
-                body.Append(HttpUtility.UrlEncode(field.Value ?? "", encoding));
+                body.Append(WebUtility.UrlEncode(field.Value ?? ""));
             }
             byte[] data = encoding.GetBytes(body.ToString());
 
@@ -37,16 +41,23 @@ namespace 生成二维码
             request.ContentLength = data.Length;
             request.Timeout = 15000;
             request.ReadWriteTimeout = 15000;
-            using (Stream stream = request.GetRequestStream())
+            try
             {
-                stream.Write(data, 0, data.Length);
+                using (Stream stream = request.GetRequestStream())
+                {
+                    stream.Write(data, 0, data.Length);
+                }
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream(), encoding))
+                {
+                    XmlDocument doc = new XmlDocument();
+                    doc.LoadXml(reader.ReadToEnd());
+                    return doc.DocumentElement.InnerText;
+                }
             }
-            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream(), encoding))
+            catch (WebException ex)
             {
-                XmlDocument doc = new XmlDocument();
-                doc.LoadXml(reader.ReadToEnd());
-                return doc.DocumentElement.InnerText;
+                return JsonConvert.SerializeObject(new Dictionary<string, string> { { "Status", "false" }, { "Data", "" }, { "Message", ex.Message } });
             }
         }
     }
