@@ -12,6 +12,7 @@ namespace 生成二维码
         DataTable dtExecl;
         DataTable table;
         string str;
+        int count;
         /// <summary>
         /// Any non-empty second argument other than the reprint marker also selects a fresh print.
         /// This constructor leaves str null, which always selects a fresh print.
@@ -42,6 +43,19 @@ namespace 生成二维码
             {
                 bbxdy();
             }
+        }
+        /// <summary>
+        /// A fresh print records its labels and marks the list printed, once, on its first page;
+        /// a reprint ("查询补打标签") records nothing. Each label column goes to the LabelInfo column
+        /// that bbxdy reads it back from.
+        /// </summary>
+        private void XRSZJL_PrintProgress(object sender, DevExpress.XtraPrinting.PrintProgressEventArgs e)
+        {
+            if (str == "查询补打标签" || count++ > 0)
+            {
+                return;
+            }
+            LabelInfoRecord.Save(table, "zljy", "shk", "bzdm", "sz", "snp", "wym", "ddh", "wlh", "wlmc", "kwh", "gysmc", "gysbm", "ckdm", "ewm", "pch");
         }
         /// <summary>
         /// Builds the label rows from imported spreadsheet rows, reading columns by their Chinese

@@ -603,5 +603,18 @@ namespace 生成二维码
                 this.bbxdy();
             }
         }
+        /// <summary>
+        /// A fresh print records its labels and marks the list printed, once, on its first page;
+        /// a reprint ("查询补打标签") records nothing. Each label column goes to the LabelInfo column
+        /// that bbxdy reads it back from.
+        /// </summary>
+        private void XRIxlarixA4_PrintProgress(object sender, PrintProgressEventArgs e)
+        {
+            if (this.str == "查询补打标签" || this.count++ > 0)
+            {
+                return;
+            }
+            LabelInfoRecord.Save(this.table, "zljy", "shk", "bzdm", "sz", "snp", "wym", "ddh", "wlh", "wlmc", "kwh", "gysmc", "gysbm", "ckdm", "ewm", "pch");
+        }
     }
 }

@@ -106,6 +106,19 @@ namespace 生成二维码
                 bbxdy();
             }
         }
+        /// <summary>
+        /// A fresh print records its labels and marks the list printed, once, on its first page;
+        /// a reprint ("查询补打标签") records nothing. Each label column goes to the LabelInfo column
+        /// that bbxdy reads it back from.
+        /// </summary>
+        private void XRSZJL_10_8_cm_PrintProgress(object sender, DevExpress.XtraPrinting.PrintProgressEventArgs e)
+        {
+            if (str == "查询补打标签" || count++ > 0)
+            {
+                return;
+            }
+            LabelInfoRecord.Save(table, "zljy", "shk", "bzdm", "sz", "snp", "wym", "ddh", "wlh", "wlmc", "kwh", "gysmc", "gysbm", "ckdm", "ewm", "pch");
+        }
         private void dybq()
         {
             System.Data.DataSet myDataSet = new System.Data.DataSet();
