@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -15,17 +14,6 @@ namespace LabelPrinting.Tests
 {
     public class GeelyLabelTests
     {
-        static GeelyLabelTests()
-        {
-            // Under Mono the first HttpUtility call (each service request makes one) hands
-            // ConfigurationManager to System.Web's config system, which reads the test host's config
-            // and not this domain's, so the second request finds no UpLabelBuilderURL. Let that happen
-            // now and put a client config system back.
-            Type.GetType("System.Web.HttpUtility, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a").GetMethod("UrlEncode", new[] { typeof(string) }).Invoke(null, new object[] { "张" });
-            typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null,
-                Activator.CreateInstance(typeof(System.Configuration.ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
-        }
-
         [Fact]
         public void BigLabelsPrintTwoCopiesSaveTheBarcodesOnceAndSmallLabelsPreviewFourCopies()
         {
