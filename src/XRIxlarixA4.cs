@@ -605,8 +605,7 @@ namespace 生成二维码
         }
         /// <summary>
         /// A fresh print records its labels and marks the list printed, once, on its first page;
-        /// a reprint ("查询补打标签") records nothing. Each label column goes to the LabelInfo column
-        /// that bbxdy reads it back from.
+        /// a reprint ("查询补打标签") records nothing.
         /// </summary>
         private void XRIxlarixA4_PrintProgress(object sender, PrintProgressEventArgs e)
         {
@@ -614,7 +613,7 @@ namespace 生成二维码
             {
                 return;
             }
-            LabelInfoRecord.Save(this.table, "zljy", "shk", "bzdm", "sz", "snp", "wym", "ddh", "wlh", "wlmc", "kwh", "gysmc", "gysbm", "ckdm", "ewm", "pch");
+            LabelInfoRecord.Save(this.table);
         }
     }
 }

@@ -82,10 +82,7 @@ namespace 生成二维码
             }
             saved = true;
             DALTETECLabelTable.SaveDALTETECBarcode(printedTable);
-            Pivots.ConfigurationManager.Instance.LoadConfig();
-            Pivots.ConfigurationManager.Instance.ConfigDocument.SelectSingleNode("//printidentifying").InnerText = "true";
-            Pivots.ConfigurationManager.Instance.ConfigDocument.Save(Pivots.ConfigurationManager.ConfigurationFilePath);
-            Pivots.ConfigurationManager.Instance.LoadConfig();
+            LabelInfoRecord.MarkPrinted();
         }
 
         /// <summary> 

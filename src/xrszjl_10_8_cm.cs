@@ -108,8 +108,7 @@ namespace 生成二维码
         }
         /// <summary>
         /// A fresh print records its labels and marks the list printed, once, on its first page;
-        /// a reprint ("查询补打标签") records nothing. Each label column goes to the LabelInfo column
-        /// that bbxdy reads it back from.
+        /// a reprint ("查询补打标签") records nothing.
         /// </summary>
         private void XRSZJL_10_8_cm_PrintProgress(object sender, DevExpress.XtraPrinting.PrintProgressEventArgs e)
         {
@@ -117,7 +116,7 @@ namespace 生成二维码
             {
                 return;
             }
-            LabelInfoRecord.Save(table, "zljy", "shk", "bzdm", "sz", "snp", "wym", "ddh", "wlh", "wlmc", "kwh", "gysmc", "gysbm", "ckdm", "ewm", "pch");
+            LabelInfoRecord.Save(table);
         }
         private void dybq()
         {
