@@ -16,7 +16,7 @@ namespace LabelPrinting.Tests
             using (FrmMain main = new FrmMain())
             {
                 string name = null, version = null;
-                QueryTests.WhenShown("About", f =>
+                WhenShown("About", f =>
                 {
                     name = f.Controls["lbl_Name"].Text;
                     version = f.Controls["lbl_Version"].Text;
@@ -35,7 +35,7 @@ namespace LabelPrinting.Tests
             string[] values = { "proxyuser", "secret", "CORP", "http://127.0.0.1", "8080" };
             using (FrmMain main = new FrmMain())
             {
-                Assert.Equal(new[] { "保存成功" }, Messages(() => QueryTests.WhenShown("FrmSettingAgency", f =>
+                Assert.Equal(new[] { "保存成功" }, Messages(() => WhenShown("FrmSettingAgency", f =>
                 {
                     for (int i = 0; i < names.Length; i++)
                     {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using NPOI.XSSF.UserModel;
 using Xunit;
 using 生成二维码;
 using static LabelPrinting.Tests.TestEnvironment;
@@ -23,22 +22,21 @@ namespace LabelPrinting.Tests
             File.Delete(saved);
             using (FrmPrintDALTETECLabel form = Open())
             {
-                string[] header = { "物料号", "物料名称", "供应商编码", "批次号", "总数", "质量检验", "收货口", "库位号", "仓库代码" };
-                Import(form, header, new[] { "6600012345", "", "", "120101", "120", "", "", "", "" }, new[] { "6600012346", "", "", "120101", "40", "", "", "", "" });
-                string[] codes = Grid(form).Select(r => (string)r["唯一码"]).ToArray();
+                Assert.Empty(Import(form, SupplierHeader, new[] { "6600012345", "", "", "120101", "120", "", "", "", "" }, new[] { "6600012346", "", "", "120101", "40", "", "", "", "" }));
+                string[] codes = Rows(form).Select(r => (string)r["唯一码"]).ToArray();
                 Assert.Equal(4, codes.Length);
                 Field<ComboBox>(form, "cbx_Size").SelectedIndex = 1;
                 string pages = Preview(() => Call(form, "btn_Print_Click", null, EventArgs.Empty), true);
                 Assert.Equal(8, Regex.Matches(pages, "第\\d+页").Count);
-                Assert.Equal(new[] { 2, 2, 2, 2 }, Grid(form).Select(r => Copies(pages, r)));
+                Assert.Equal(new[] { 2, 2, 2, 2 }, Rows(form).Select(r => Copies(pages, r)));
                 JObject line = JObject.Parse(File.ReadAllLines(saved).Single());
                 Assert.Equal(codes, line["rows"].Select(r => (string)r["BARCODE"]));
                 Assert.Equal(new[] { "信息列表已打印" }, Messages(() => Call(form, "btn_Print_Click", null, EventArgs.Empty)));
 
-                Import(form, header, new[] { "6600012346", "", "", "120102", "40", "", "", "", "" });
+                Assert.Empty(Import(form, SupplierHeader, new[] { "6600012346", "", "", "120102", "40", "", "", "", "" }));
                 Field<ComboBox>(form, "cbx_Size").SelectedIndex = 0;
                 pages = Preview(() => Call(form, "btn_Print_Click", null, EventArgs.Empty), false);
-                Assert.Equal(4, Copies(pages, Grid(form).Single()));
+                Assert.Equal(4, Copies(pages, Rows(form).Single()));
                 Assert.Single(File.ReadAllLines(saved));
             }
         }
@@ -55,26 +53,25 @@ namespace LabelPrinting.Tests
             }
             using (FrmPrintDALTETECLabel form = Open())
             {
-                string[] header = { "物料号", "物料名称", "供应商编码", "供应商名称", "批次号", "总数", "实装", "订单号", "包装序号", "总箱数", "质量检验", "收货口", "库位号", "仓库代码" };
-                Import(form, header, new[] { "6600012345", "", "G1001", "", "120101", "120", "50", "", "", "", "", "", "", "" },
+                Assert.Empty(Import(form, CustomerHeader, new[] { "6600012345", "", "G1001", "", "120101", "120", "50", "", "", "", "", "", "", "" },
                     new[] { "6600012345", "", "G1001", "", "120102", "50", "50", "", "", "", "", "", "", "" },
-                    new[] { "6600023456", "", "G1002", "", "120101", "250", "100", "", "", "", "", "", "", "" });
+                    new[] { "6600023456", "", "G1002", "", "120101", "250", "100", "", "", "", "", "", "", "" }));
                 Assert.Equal(new[] { "供应商编码不能为空" }, Messages(() => Call(form, "btn_PrintASN_Click", null, EventArgs.Empty)));
 
                 Field<ComboBox>(form, "cbx_SupplierId").Text = "G1001";
                 string pages = Preview(() => Call(form, "btn_PrintASN_Click", null, EventArgs.Empty), false);
-                string asn1 = Grid(form).First(r => (string)r["供应商编码"] == "G1001")["订单号"].ToString();
+                string asn1 = Rows(form).First(r => (string)r["供应商编码"] == "G1001")["订单号"].ToString();
                 Assert.Equal(2, Regex.Matches(pages, "第\\d+页").Count);
-                Assert.Contains(Line("6600012345", "前保险杠支架", "120101", "120", "50", "3"), pages);
-                Assert.Contains(Line("6600012345", "前保险杠支架", "120102", "50", "50", "1"), pages);
+                Assert.Contains(AsnLine("6600012345", "前保险杠支架", "120101", "120", "50", "3"), pages);
+                Assert.Contains(AsnLine("6600012345", "前保险杠支架", "120102", "50", "50", "1"), pages);
                 Assert.Contains("xrtc_ASN: " + asn1 + "\r\nxrTableCell2: 供应商\r\nxrtc_SupplierId: G1001\r\nxrtc_SupplierName: 恒达汽车零部件有限公司", pages);
 
                 Call(form, "btn_BatchPrintASN_Click", null, EventArgs.Empty);
-                string[] asns = Grid(form).Select(r => r["订单号"].ToString()).Distinct().ToArray();
+                string[] asns = Rows(form).Select(r => r["订单号"].ToString()).Distinct().ToArray();
                 Assert.Equal(asns.Select(a => a + ".txt").OrderBy(a => a), Directory.GetFiles(printer).Select(Path.GetFileName).OrderBy(a => a));
                 string sheet2 = File.ReadAllText(Path.Combine(printer, asns.Single(a => a != asn1) + ".txt"));
                 Assert.Single(Regex.Matches(sheet2, "第\\d+页"));
-                Assert.Contains(Line("6600023456", "缓冲泡沫垫", "120101", "250", "100", "3"), sheet2);
+                Assert.Contains(AsnLine("6600023456", "缓冲泡沫垫", "120101", "250", "100", "3"), sheet2);
                 Assert.Equal(2, Regex.Matches(File.ReadAllText(Path.Combine(printer, asn1 + ".txt")), "第\\d+页").Count);
             }
         }
@@ -87,61 +84,6 @@ namespace LabelPrinting.Tests
             return form;
         }
 
-        /// <summary>Writes the rows (headers first) to a workbook and imports it as a user does.</summary>
-        private static void Import(FrmPrintDALTETECLabel form, params string[][] rows)
-        {
-            string path = Path.Combine(Base, "geely.xlsx");
-            XSSFWorkbook book = new XSSFWorkbook();
-            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("Sheet1");
-            for (int r = 0; r < rows.Length; r++)
-            {
-                NPOI.SS.UserModel.IRow row = sheet.CreateRow(r);
-                for (int c = 0; c < rows[r].Length; c++)
-                {
-                    row.CreateCell(c).SetCellValue(rows[r][c]);
-                }
-            }
-            using (FileStream file = File.Create(path))
-            {
-                book.Write(file);
-            }
-            Assert.Empty(Messages(() => ChooseFile(path, () => Call(form, "btn_execl_Click", null, EventArgs.Empty))));
-        }
-
-        private static DataRow[] Grid(FrmPrintDALTETECLabel form)
-        {
-            return ((DataTable)Field<DataGridView>(form, "dgv_execl").DataSource).Rows.Cast<DataRow>().ToArray();
-        }
-
-        /// <summary>Runs action, reads the preview it opens, then prints from it or closes it.</summary>
-        private static string Preview(Action action, bool print)
-        {
-            string pages = null;
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form preview = Application.OpenForms["ReportPreview"];
-                    if (preview != null)
-                    {
-                        timer.Stop();
-                        pages = preview.Controls["txt_Pages"].Text;
-                        if (print)
-                        {
-                            ((Button)preview.Controls["btn_Print"]).PerformClick();
-                        }
-                        else
-                        {
-                            preview.Close();
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return pages;
-        }
-
         /// <summary>How many labels show this package's barcode and part-number pieces.</summary>
         private static int Copies(string pages, DataRow package)
         {
@@ -151,12 +93,6 @@ namespace LabelPrinting.Tests
             string label = "xrbc_BARCODE: " + code + "\r\nxrtc_BARCODELEFT: " + code.Substring(0, 9) + "\r\nxrtc_BARCODECENTER: " + code.Substring(9, 4)
                 + "\r\nxrtc_BARCODERIGHT: " + code.Substring(13) + "\r\nxrtc_PART_NOLEFT: " + part.Substring(0, 4) + "\r\nxrtc_PART_NORIGHT: " + part.Substring(4) + "\r\n";
             return Regex.Matches(pages, Regex.Escape(label)).Count;
-        }
-
-        private static string Line(string code, string name, string lot, string qty, string snp, string packages)
-        {
-            return "xrtc_MaterialCode: " + code + "\r\nxrtc_MaterialName: " + name + "\r\nxrtc_LOT: " + lot + "\r\nxrtc_TotalQty: " + qty
-                + "\r\nxrtc_SNP: " + snp + "\r\nxrtc_TotalPackages: " + packages + "\r\n";
         }
     }
 }

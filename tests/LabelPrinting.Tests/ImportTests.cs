@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
 using Xunit;
 using 生成二维码;
 using static LabelPrinting.Tests.TestEnvironment;
@@ -16,48 +13,6 @@ namespace LabelPrinting.Tests
 {
     public class ImportTests
     {
-        // The header rows of the template sheets 供应商, 客户 (telranex, 宁波英瑞杰) and Ixlarix.
-        private static readonly string[] Supplier = { "物料号", "物料名称", "供应商编码", "批次号", "总数", "质量检验", "收货口", "库位号", "仓库代码" };
-        private static readonly string[] Customer = { "物料号", "物料名称", "供应商编码", "供应商名称", "批次号", "总数", "实装", "订单号", "包装序号", "总箱数", "质量检验", "收货口", "库位号", "仓库代码" };
-        private static readonly string[] Ixlarix = { "Material Code", "Material Name", "Supplier Code", "Supplier Name", "Batch", "Total PCS", "QT", "LOT", "Package NO", "Total BOX" };
-
-        /// <summary>Writes a one-sheet workbook: the header, then the rows (missing cells stay blank).</summary>
-        private static string Sheet(string[] header, params string[][] rows)
-        {
-            XSSFWorkbook book = new XSSFWorkbook();
-            ISheet sheet = book.CreateSheet("导入");
-            foreach (string[] values in new[] { header }.Concat(rows))
-            {
-                IRow row = sheet.CreateRow(sheet.PhysicalNumberOfRows);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    row.CreateCell(i).SetCellValue(values[i]);
-                }
-            }
-            string path = Path.Combine(Base, "import.xlsx");
-            using (FileStream stream = File.Create(path))
-            {
-                book.Write(stream);
-            }
-            return path;
-        }
-
-        private static void Material(string name, string code, string spec, string supplier)
-        {
-            Sql("insert into Material(Name,Code,Spec,SupplierCode,SupplierName,StoragePositionName,ExternalCode) values(@p0,@p1,@p2,@p3,'恒达','A-01-01','ZJK01')", name, code, spec, supplier);
-        }
-
-        private static List<string> Import(Form form, params string[][] sheet)
-        {
-            string path = Sheet(sheet[0], sheet.Skip(1).ToArray());
-            return Messages(() => ChooseFile(path, () => Call(form, "btn_execl_Click", null, EventArgs.Empty)));
-        }
-
-        private static DataRow[] Rows(Form form)
-        {
-            return ((DataTable)Field<DataGridView>(form, "dgv_execl").DataSource).Rows.Cast<DataRow>().ToArray();
-        }
-
         private static string[] Column(IEnumerable<DataRow> rows, string column)
         {
             return rows.Select(r => r[column].ToString()).ToArray();
@@ -83,8 +38,8 @@ namespace LabelPrinting.Tests
             using (FrmCALNETIA form = new FrmCALNETIA { Text = "打印迈睿达标签" })
             {
                 form.Show();
-                Assert.Equal(new[] { "第4列，第1行批次号为空！\r\n" }, Import(form, Supplier, new[] { "6600012345", "", "", "", "120" }));
-                Assert.Empty(Import(form, Supplier, new[] { "6600012345", "", "", "20260105", "120" }));
+                Assert.Equal(new[] { "第4列，第1行批次号为空！\r\n" }, Import(form, SupplierHeader, new[] { "6600012345", "", "", "", "120" }));
+                Assert.Empty(Import(form, SupplierHeader, new[] { "6600012345", "", "", "20260105", "120" }));
                 DataRow[] rows = Rows(form);
                 AssertPackages(rows, "G1001", @"^G1001\d{16}$", "50", "50", "20");
                 Assert.Equal(new[] { "前保险杠支架", "恒达汽车零部件有限公司", "50" }, new[] { "物料名称", "供应商名称", "规格" }.Select(c => rows[0][c].ToString()));
@@ -97,17 +52,17 @@ namespace LabelPrinting.Tests
             {
                 form.Show();
                 // 打印标签: no order number, each supplier gets its own.
-                Assert.Empty(Import(form, Customer, new[] { "6600012345", "", "G1001", "", "20260105", "120" }, new[] { "6600023456", "", "G1002", "", "20260105", "150" }));
+                Assert.Empty(Import(form, CustomerHeader, new[] { "6600012345", "", "G1001", "", "20260105", "120" }, new[] { "6600023456", "", "G1002", "", "20260105", "150" }));
                 AssertPackages(Rows(form).Where(r => r["供应商编码"].Equals("G1001")).ToArray(), "G1001", @"^G1001\d{16}$", "50", "50", "20");
                 AssertPackages(Rows(form).Where(r => r["供应商编码"].Equals("G1002")).ToArray(), "G1002", @"^G1002\d{16}$", "100", "50");
                 // 有订单号打印标签: the sheet's order number is kept.
-                Assert.Empty(Import(form, Customer, new[] { "6600012345", "", "G1001", "", "20260105", "120", "", "PO-7" }));
+                Assert.Empty(Import(form, CustomerHeader, new[] { "6600012345", "", "G1001", "", "20260105", "120", "", "PO-7" }));
                 AssertPackages(Rows(form), "G1001", "^PO-7$", "50", "50", "20");
                 // 客户补标签打印: packages as given, the package number padded.
-                Assert.Empty(Import(form, Customer, new[] { "6600012345", "", "G1001", "", "20260105", "", "30", "PO-7", "2", "3" }));
+                Assert.Empty(Import(form, CustomerHeader, new[] { "6600012345", "", "G1001", "", "20260105", "", "30", "PO-7", "2", "3" }));
                 Assert.Equal(new[] { "00002", "30", "PO-7", "3" }, new[] { "包装序号", "实装", "订单号", "总箱数" }.Select(c => Rows(form)[0][c].ToString()));
                 Assert.Equal(new[] { "当前导入Excel模板是有订单号打印标签模板，不能与其他打印模板同时存在！" },
-                    Import(form, Customer, new[] { "6600012345", "", "G1001", "", "20260105", "120" }, new[] { "6600023456", "", "G1002", "", "20260106", "150", "", "PO-8" }));
+                    Import(form, CustomerHeader, new[] { "6600012345", "", "G1001", "", "20260105", "120" }, new[] { "6600023456", "", "G1002", "", "20260106", "150", "", "PO-8" }));
             }
         }
 
@@ -120,8 +75,8 @@ namespace LabelPrinting.Tests
             {
                 form.Show();
                 Assert.Equal(new[] { "第1行，供应商编码为:N2001物料号为:7700099999数据不存在，请重新填写数据或更新数据" },
-                    Import(form, Supplier, new[] { "7700099999", "", "N2001", "20260105", "50" }));
-                Assert.Empty(Import(form, Supplier, new[] { "7700034567", "", "N2001", "20260105", "50" }));
+                    Import(form, SupplierHeader, new[] { "7700099999", "", "N2001", "20260105", "50" }));
+                Assert.Empty(Import(form, SupplierHeader, new[] { "7700034567", "", "N2001", "20260105", "50" }));
                 AssertPackages(Rows(form), "N2001", @"^N2001\d{16}$", "20", "20", "10");
             }
 
@@ -131,7 +86,7 @@ namespace LabelPrinting.Tests
             {
                 form.Show();
                 // 打印标签 here takes the package size from the sheet's 实装.
-                Assert.Empty(Import(form, Customer, new[] { "7700034567", "", "N2001", "", "20260105", "50", "25" }));
+                Assert.Empty(Import(form, CustomerHeader, new[] { "7700034567", "", "N2001", "", "20260105", "50", "25" }));
                 AssertPackages(Rows(form), "N2001", @"^N2001\d{16}$", "25", "25");
             }
         }
@@ -152,13 +107,13 @@ namespace LabelPrinting.Tests
                 {
                     form.Show();
                     Assert.Equal(new[] { "导入Excel模板错误，规定Excel模板中不存在：备注列" },
-                        Import(form, Supplier.Concat(new[] { "备注" }).ToArray(), new[] { "6600012345", "", "", "260105", "120", "", "", "", "", "急件" }));
-                    Assert.Empty(Import(form, Supplier, new[] { "6600012345", "", "", "260105", "120" }));
+                        Import(form, SupplierHeader.Concat(new[] { "备注" }).ToArray(), new[] { "6600012345", "", "", "260105", "120", "", "", "", "", "急件" }));
+                    Assert.Empty(Import(form, SupplierHeader, new[] { "6600012345", "", "", "260105", "120" }));
                     string[] first = Column(Rows(form), "唯一码");
                     Assert.Equal(new[] { "50", "50", "20" }, Column(Rows(form), "实装"));
                     Assert.Single(Column(Rows(form), "订单号").Distinct());
                     Assert.Equal(new[] { "A-01-01", "ZJK01" }, new[] { "库位", "仓库代码" }.Select(c => Rows(form)[0][c].ToString()));
-                    Assert.Empty(Import(form, Supplier, new[] { "6600012345", "", "", "260106", "40" }));
+                    Assert.Empty(Import(form, SupplierHeader, new[] { "6600012345", "", "", "260106", "40" }));
                     string[] barcodes = first.Concat(Column(Rows(form), "唯一码")).ToArray();
                     Assert.All(barcodes, b => Assert.Matches(@"^3\d{15}$", b));
                     Assert.Equal(4, barcodes.Distinct().Count());
@@ -178,8 +133,8 @@ namespace LabelPrinting.Tests
             using (FrmIxlarix form = new FrmIxlarix { Text = "Ixlarix" })
             {
                 form.Show();
-                Assert.Equal(new[] { "Column 5, row 1, Batch is blank! \r\n" }, Import(form, Ixlarix, new[] { "6600012345", "", "G1001", "", "", "120" }));
-                Assert.Empty(Import(form, Ixlarix, new[] { "6600012345", "", "G1001", "", "20260105", "120" }));
+                Assert.Equal(new[] { "Column 5, row 1, Batch is blank! \r\n" }, Import(form, IxlarixHeader, new[] { "6600012345", "", "G1001", "", "", "120" }));
+                Assert.Empty(Import(form, IxlarixHeader, new[] { "6600012345", "", "G1001", "", "20260105", "120" }));
                 DataRow[] rows = Rows(form);
                 Assert.Equal(new[] { "50", "50", "20" }, Column(rows, "QT"));
                 Assert.Equal(new[] { "00001", "00002", "00003" }, Column(rows, "Package NO"));

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using NPOI.XSSF.UserModel;
 using Xunit;
 using 生成二维码;
 using static LabelPrinting.Tests.TestEnvironment;
@@ -14,14 +12,12 @@ namespace LabelPrinting.Tests
 {
     public class PrintTests
     {
-        private static readonly string[] SupplierColumns = { "物料号", "物料名称", "供应商编码", "批次号", "总数", "质量检验", "收货口", "库位号", "仓库代码" };
-
         [Fact]
         public void CalnetiaPrintsA4And10x8And8x6OnceEachAndRecordsTheLabels()
         {
             Reset();
-            Material("6600012345", "前保险杠支架", "50", "恒达汽车零部件有限公司", "G1001");
-            string sheet = Sheet("供应商", SupplierColumns, "6600012345", "", "G1001", "20240101", "120", "合格", "R1", "A-01-01", "ZJK01");
+            Material("6600012345", "前保险杠支架", "50", "G1001", "恒达汽车零部件有限公司");
+            string[][] sheet = { SupplierHeader, new[] { "6600012345", "", "G1001", "20240101", "120", "合格", "R1", "A-01-01", "ZJK01" } };
             using (FrmCALNETIA form = new FrmCALNETIA { Text = "打印迈睿达标签" })
             {
                 form.Show();
@@ -38,8 +34,8 @@ namespace LabelPrinting.Tests
         public void NgbJalnoliaPrintsAllFourSizesOnceEachAndRecordsTheLabels()
         {
             Reset(name: "华宇塑料制品有限公司", code: "N2001");
-            Material("7700034567", "燃油箱加注管", "20", "华宇塑料制品有限公司", "N2001");
-            string sheet = Sheet("供应商", SupplierColumns, "7700034567", "", "", "20240315", "50", "合格", "东门", "C-01-01", "NB01");
+            Material("7700034567", "燃油箱加注管", "20", "N2001", "华宇塑料制品有限公司");
+            string[][] sheet = { SupplierHeader, new[] { "7700034567", "", "", "20240315", "50", "合格", "东门", "C-01-01", "NB01" } };
             using (FrmNGBJalnolia form = new FrmNGBJalnolia { Text = "宁波英瑞杰" })
             {
                 form.Show();
@@ -57,9 +53,8 @@ namespace LabelPrinting.Tests
         public void IxlarixPrintsA4OnceAndRecordsTheLabels()
         {
             Reset();
-            Material("6600012346", "后保险杠支架", "40", "恒达汽车零部件有限公司", "G1001");
-            string sheet = Sheet("Ixlarix", new[] { "Material Code", "Material Name", "Supplier Code", "Supplier Name", "Batch", "Total PCS", "QT", "LOT", "Package NO", "Total BOX" },
-                "6600012346", "", "G1001", "", "20240620", "100", "40", "", "", "");
+            Material("6600012346", "后保险杠支架", "40", "G1001", "恒达汽车零部件有限公司");
+            string[][] sheet = { IxlarixHeader, new[] { "6600012346", "", "G1001", "", "20240620", "100", "40", "", "", "" } };
             using (FrmIxlarix form = new FrmIxlarix { Text = "Ixlarix" })
             {
                 form.Show();
@@ -88,12 +83,12 @@ namespace LabelPrinting.Tests
         /// and QR payload), checks the LabelInfo rows, that the list is refused a second print, and
         /// that a reprint from the stored rows shows the same labels and records nothing.
         /// </summary>
-        private static void PrintEachSize(Form form, string sheet, string codeColumn, string refusal, Dictionary<string, Func<DataTable, XtraReport>> reprints, Func<DataRow, string> payload)
+        private static void PrintEachSize(Form form, string[][] sheet, string codeColumn, string refusal, Dictionary<string, Func<DataTable, XtraReport>> reprints, Func<DataRow, string> payload)
         {
             foreach (KeyValuePair<string, Func<DataTable, XtraReport>> size in reprints)
             {
-                Assert.Empty(Messages(() => ChooseFile(sheet, () => Call(form, "btn_execl_Click", null, EventArgs.Empty))));
-                DataRow[] labels = ((DataTable)Field<DataGridView>(form, "dgv_execl").DataSource).Rows.Cast<DataRow>().ToArray();
+                Assert.Empty(Import(form, sheet));
+                DataRow[] labels = Rows(form);
                 Assert.Equal(3, labels.Length);
                 string pages;
                 Assert.Empty(Print(form, size.Key, out pages));
@@ -112,8 +107,7 @@ namespace LabelPrinting.Tests
                 Assert.Null(again);
 
                 int count = Sql("select * from LabelInfo").Rows.Count;
-                string reprinted = null;
-                Assert.Empty(Preview(() => size.Value(stored).ShowPreviewDialog(), p => reprinted = p));
+                string reprinted = Preview(() => size.Value(stored).ShowPreviewDialog(), true);
                 Assert.Equal(Shared(pages), Shared(reprinted));
                 Assert.Equal(count, Sql("select * from LabelInfo").Rows.Count);
             }
@@ -128,59 +122,9 @@ namespace LabelPrinting.Tests
         private static List<string> Print(Form form, string size, out string pages)
         {
             Field<ComboBox>(form, "cbx_Size").SelectedItem = size;
-            string shown = null;
-            List<string> messages = Preview(() => Call(form, "btn_Print_Click", null, EventArgs.Empty), p => shown = p);
-            pages = shown;
+            List<string> messages = new List<string>();
+            pages = Preview(() => Call(form, "btn_Print_Click", null, EventArgs.Empty), true, messages);
             return messages;
-        }
-
-        /// <summary>
-        /// Runs action; hands the pages of a preview it opens to pages and presses its Print button.
-        /// Returns the texts of the message boxes shown.
-        /// </summary>
-        private static List<string> Preview(Action action, Action<string> pages)
-        {
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "ReportPreview");
-                    if (preview != null)
-                    {
-                        pages(preview.Controls["txt_Pages"].Text);
-                        ((Button)preview.Controls["btn_Print"]).PerformClick();
-                    }
-                };
-                timer.Start();
-                return Messages(action);
-            }
-        }
-
-        // A catalogue row as Update Data stores it.
-        private static void Material(string number, string name, string spec, string supplierName, string supplierCode)
-        {
-            Sql("insert into Material(Name,Code,Spec,SNP,Alias,SupplierName,SupplierCode,PackageModel,Param) values(@p0,@p1,@p2,@p2,'',@p3,@p4,'纸箱','大')",
-                number, name, spec, supplierName, supplierCode);
-        }
-
-        private static string Sheet(string name, string[] columns, params string[] values)
-        {
-            XSSFWorkbook workbook = new XSSFWorkbook();
-            NPOI.SS.UserModel.ISheet sheet = workbook.CreateSheet(name);
-            for (int r = 0; r < 2; r++)
-            {
-                NPOI.SS.UserModel.IRow row = sheet.CreateRow(r);
-                for (int c = 0; c < columns.Length; c++)
-                {
-                    row.CreateCell(c).SetCellValue(r == 0 ? columns[c] : values[c]);
-                }
-            }
-            string path = Path.Combine(Base, name + ".xlsx");
-            using (FileStream stream = File.Create(path))
-            {
-                workbook.Write(stream);
-            }
-            return path;
         }
     }
 }

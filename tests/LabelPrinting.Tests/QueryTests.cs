@@ -19,32 +19,6 @@ namespace LabelPrinting.Tests
             }
         }
 
-        /// <summary>Runs action, answering the form named name by answer once it shows.</summary>
-        internal static void WhenShown(string name, Action<Form> answer, Action action)
-        {
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form form = Application.OpenForms[name];
-                    if (form != null)
-                    {
-                        timer.Stop();
-                        answer(form);
-                    }
-                };
-                timer.Start();
-                action();
-            }
-        }
-
-        private static string Preview(Action action)
-        {
-            string text = null;
-            WhenShown("ReportPreview", f => { text = f.Controls["txt_Pages"].Text; f.Close(); }, action);
-            return text;
-        }
-
         [Fact]
         public void NingboQueryFindsPrintedLabelsByOrderAndReprintsSelectedOrAll()
         {
@@ -52,10 +26,7 @@ namespace LabelPrinting.Tests
             Printed("PO100", "7700034567", "1001", "PO100", "7700034568", "1002", "PO200", "7700034567", "1003");
             using (FrmMain main = new FrmMain())
             {
-                main.Show();
-                TreeNode node = Field<TreeView>(main, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == "宁波英瑞杰").Nodes.Cast<TreeNode>().Single(n => (string)n.Tag == "宁波英瑞杰查询");
-                ClickNode(main, node);
-                FrmSelCALNETIA form = Field<TabControl>(main, "tc_From").SelectedTab.Controls.OfType<FrmSelCALNETIA>().Single();
+                FrmSelCALNETIA form = (FrmSelCALNETIA)Open(main, "宁波英瑞杰", "宁波英瑞杰查询");
                 DataGridView grid = Field<DataGridView>(form, "dgv_LabelInfo");
                 Assert.Equal(new[] { "信息列表不能为空" }, Messages(() => Call(form, "btn_Print_Click", null, EventArgs.Empty)));
 
@@ -65,14 +36,14 @@ namespace LabelPrinting.Tests
                 Assert.Empty(Messages(() => Call(form, "btn_Select_Click", null, EventArgs.Empty)));
                 Assert.Equal(new[] { "1001", "1002" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["UniqueCode"].Value));
 
-                string all = Preview(() => Call(form, "btn_Print_Click", null, EventArgs.Empty));
+                string all = Preview(() => Call(form, "btn_Print_Click", null, EventArgs.Empty), false);
                 Assert.Contains("xrtc_wym: 1001", all);
                 Assert.Contains("xrtc_wym: 1002", all);
                 Assert.Contains("xrbc_ewm: (||PO100|7700034568|A-01|50|L001|恒达汽车零部件有限公司|G1001|P01|1|1002)", all);
 
                 Field<ComboBox>(form, "cbx_Size").Text = "10*7(cm)";
                 grid.Rows[1].Selected = true;
-                string one = Preview(() => Call(form, "btn_Print_Click", null, EventArgs.Empty));
+                string one = Preview(() => Call(form, "btn_Print_Click", null, EventArgs.Empty), false);
                 Assert.DoesNotContain("第2页", one);
                 Assert.Contains("xrtc_wym: 1002", one);
                 Assert.Contains("xrbc_ewm: (||PO100|7700034568|A-01|50|L001|恒达汽车零部件有限公司|G1001|P01|1|1002)", one);
@@ -92,7 +63,7 @@ namespace LabelPrinting.Tests
                 Assert.Equal(new[] { "No data found!" }, Messages(() => Call(form, "btn_Select_Click", null, EventArgs.Empty)));
                 Field<TextBox>(form, "txt_MaterialCode").Text = "6600012346";
                 Call(form, "btn_Select_Click", null, EventArgs.Empty);
-                string pages = Preview(() => Call(form, "btn_Print_Click", null, EventArgs.Empty));
+                string pages = Preview(() => Call(form, "btn_Print_Click", null, EventArgs.Empty), false);
                 Assert.Contains("xrtc_ID: 2002", pages);
                 Assert.Contains("xrbc_ewm: (||PO300|6600012346|A-01|50|L001|恒达汽车零部件有限公司|G1001|P01|1|2002)", pages);
                 Assert.DoesNotContain("第2页", pages);

@@ -1,9 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
 using Xunit;
 using 生成二维码;
 using static LabelPrinting.Tests.TestEnvironment;
@@ -106,12 +105,14 @@ namespace LabelPrinting.Tests
                 Assert.Equal(new[] { "信息列表不能为空" }, Messages(() => Click(form, "btn_Print")));
                 ChooseFile(Sheet("张家港采购货运单", Lines()), () => Click(form, "btn_execl"));
                 string pages = Printed(() => Click(form, "btn_Print"));
-                // Two shipments: HYD1 with two packages of 6600012345 (20 in all), HYD2 with one of
-                // 6600023456. Only the listing is checked until XRZQZASN (issue 8) is merged.
-                Assert.Contains("HYD1", pages);
-                Assert.Contains("6600012345", pages);
-                Assert.Contains("HYD2", pages);
-                Assert.Contains("6600023456", pages);
+                // A sheet per shipment, a line per part and lot: HYD1 with two packages of 10 of
+                // 6600012345, HYD2 with one of 5 of 6600023456.
+                string[] sheets = Regex.Split(pages, "第\\d+页\r\n").Skip(1).ToArray();
+                Assert.Equal(2, sheets.Length);
+                Assert.Contains("xrtc_ASN: HYD1\r\nxrTableCell2: 供应商\r\nxrtc_SupplierId: G1001\r\nxrtc_SupplierName: 恒达\r\n", sheets[0]);
+                Assert.Contains(AsnLine("6600012345", "支架", "L1", "20", "10", "2"), sheets[0]);
+                Assert.Contains("xrtc_ASN: HYD2\r\nxrTableCell2: 供应商\r\nxrtc_SupplierId: G1002\r\nxrtc_SupplierName: 远航\r\n", sheets[1]);
+                Assert.Contains(AsnLine("6600023456", "螺栓", "L2", "5", "5", "1"), sheets[1]);
             }
         }
 
@@ -126,66 +127,12 @@ namespace LabelPrinting.Tests
             };
         }
 
-        /// <summary>Shows the main window, clicks the entry's 打印标签 node and returns its screen.</summary>
-        private static Form Open(FrmMain main, string entry)
-        {
-            main.Show();
-            ClickNode(main, Field<TreeView>(main, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == entry).Nodes[0]);
-            return (Form)Field<TabControl>(main, "tc_From").SelectedTab.Controls[0];
-        }
-
-        private static void Click(Form form, string button)
-        {
-            ((Button)form.Controls.Find(button, true)[0]).PerformClick();
-        }
-
-        /// <summary>A copy of the shipped template with the given sheet rows written in.</summary>
-        private static string Sheet(string template, params (int Row, string[] Values)[] rows)
-        {
-            XSSFWorkbook book;
-            using (FileStream stream = File.OpenRead(Path.Combine(Base, "ExeclTemplate", template + ".xlsx")))
-            {
-                book = new XSSFWorkbook(stream);
-            }
-            ISheet sheet = book.GetSheetAt(0);
-            foreach (var row in rows)
-            {
-                IRow sheetRow = sheet.GetRow(row.Row) ?? sheet.CreateRow(row.Row);
-                for (int i = 0; i < row.Values.Length; i++)
-                {
-                    (sheetRow.GetCell(i) ?? sheetRow.CreateCell(i)).SetCellValue(row.Values[i]);
-                }
-            }
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
-            using (FileStream stream = File.Create(path))
-            {
-                book.Write(stream);
-            }
-            return path;
-        }
-
         /// <summary>
-        /// Runs action, reads the pages of the report preview it opens and prints them; checks
-        /// they reached the printer.
+        /// Runs action, prints from the report preview it opens and checks the pages reached the printer.
         /// </summary>
         private static string Printed(Action action)
         {
-            string pages = null;
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form preview = Application.OpenForms["ReportPreview"];
-                    if (preview != null)
-                    {
-                        timer.Stop();
-                        pages = preview.Controls["txt_Pages"].Text;
-                        ((Button)preview.Controls["btn_Print"]).PerformClick();
-                    }
-                };
-                timer.Start();
-                action();
-            }
+            string pages = Preview(action, true);
             Assert.EndsWith(pages, File.ReadAllText(Path.Combine(Base, "Printer", "Default.txt")));
             return pages;
         }
