@@ -55,7 +55,8 @@ namespace 生成二维码
         }
 
         /// <summary>
-        /// Sets a value, adding the key (and the XML file's section) when it is missing.
+        /// Sets a value of appSettings or of the XML file, adding the key (and the XML file's
+        /// section) when it is missing.
         /// </summary>
         public static void UpdateOrCreateAppSetting(ConfigurationFile file, string key, string value, string section = "")
         {
@@ -67,31 +68,6 @@ namespace 生成二维码
                     configuration.AppSettings.Settings.Add(key, value);
                     configuration.Save(ConfigurationSaveMode.Modified);
                     System.Configuration.ConfigurationManager.RefreshSection("appSettings");
-                    break;
-                case ConfigurationFile.TXT:
-                    StringBuilder text = new StringBuilder();
-                    bool found = false;
-                    if (File.Exists(TxtPath))
-                    {
-                        foreach (string line in File.ReadAllLines(TxtPath, Encoding.UTF8))
-                        {
-                            int index = line.IndexOf('=');
-                            if (index > 0 && line.Substring(0, index).Trim() == key)
-                            {
-                                text.AppendLine(key + "=" + value);
-                                found = true;
-                            }
-                            else
-                            {
-                                text.AppendLine(line);
-                            }
-                        }
-                    }
-                    if (!found)
-                    {
-                        text.AppendLine(key + "=" + value);
-                    }
-                    File.WriteAllText(TxtPath, text.ToString(), Encoding.UTF8);
                     break;
                 default:
                     string path = Pivots.ConfigurationManager.ConfigurationFilePath;
