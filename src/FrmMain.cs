@@ -400,7 +400,8 @@ namespace 生成二维码
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             //放弃保存退出，结束进程
-            Application.Exit();
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
         private void btn_SettingAgency_Click(object sender, EventArgs e)

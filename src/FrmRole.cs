@@ -187,7 +187,7 @@ namespace 生成二维码
                     if (ri > 0)
                     {
                         MessageBox.Show("更新注册信息成功");
-                        this.Hide();
+                        this.Close();
                     }
                     else
                         MessageBox.Show("更新注册信息失败");

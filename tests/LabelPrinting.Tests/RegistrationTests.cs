@@ -38,18 +38,23 @@ namespace LabelPrinting.Tests
         {
             Reset();
             StartService();
-            using (FrmRole role = new FrmRole("upregister"))
+            using (FrmMain main = new FrmMain())
             {
-                role.Show();
-                Assert.Equal("修改注册信息", role.Text);
-                Assert.Equal("G1001", Field<TextBox>(role, "txt_gysbm").Text);
-                Field<TextBox>(role, "txt_gysbm").Text = "G1002";
-                Assert.Equal(new[] { "更新注册信息成功" }, Messages(() => Call(role, "btnReg_Click", null, EventArgs.Empty)));
-            }
-            using (FrmCALNETIA form = new FrmCALNETIA())
-            {
-                form.Show();
-                Assert.Equal(new[] { "更新数据成功！" }, Messages(() => Call(form, "UpLocalMaterialInfo")));
+                main.Show();
+                string title = null, code = null;
+                // FrmMain opens the change as a modal dialog, which must give the main window back.
+                Assert.Equal(new[] { "更新注册信息成功" }, Messages(() => WhenShown("FrmRole", role =>
+                {
+                    title = role.Text;
+                    code = Field<TextBox>(role, "txt_gysbm").Text;
+                    Field<TextBox>(role, "txt_gysbm").Text = "G1002";
+                    Click(role, "btnReg");
+                }, () => Click(main, "btn_UpRegister"))));
+                Assert.Equal("修改注册信息", title);
+                Assert.Equal("G1001", code);
+                Assert.True(main.Enabled);
+                Form form = Open(main, "张家口吉利");
+                Assert.Equal(new[] { "更新数据成功！" }, Messages(() => Click(form, "btn_UpMaterialInfo")));
             }
             Assert.Equal(new object[] { "G1002" }, Sql("select distinct SupplierCode from Material").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
         }

@@ -36,6 +36,12 @@ namespace LabelPrinting.Tests
                 ClickNode(main, ixlarix.Nodes[1]);
                 Call(main, "btn_All_Click", null, EventArgs.Empty);
                 Assert.Equal(0, tabs.TabCount);
+
+                // Closing the main window ends the program through Application.Exit, whose quit
+                // message DoEvents takes here so that later tests' dialogs still run.
+                main.Close();
+                Application.DoEvents();
+                Assert.True(main.IsDisposed);
             }
         }
     }
