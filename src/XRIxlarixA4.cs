@@ -144,8 +144,8 @@ namespace 生成二维码
             // The cells show whatever column they are bound to, regardless of the cell's name.
             // Check these column names against the row layout above when editing either one.
             this.xrtc_PackageNO.DataBindings.Add("Text", dataSource, "bzdm");
-            this.xrtc_QT.DataBindings.Add("Text", dataSource, "snp");
-            this.xrtc_SNP.DataBindings.Add("Text", dataSource, "sz");
+            this.xrtc_QT.DataBindings.Add("Text", dataSource, "sz");
+            this.xrtc_SNP.DataBindings.Add("Text", dataSource, "snp");
             this.xrtc_Batch.DataBindings.Add("Text", dataSource, "pch");
             this.xrtc_ID.DataBindings.Add("Text", dataSource, "wym");
             this.xrtc_LOT.DataBindings.Add("Text", dataSource, "ddh");
@@ -210,8 +210,8 @@ namespace 生成二维码
             base.DataSource = dataSource;
             base.DataMember = "Detail";
             this.xrtc_PackageNO.DataBindings.Add("Text", dataSource, "bzdm");
-            this.xrtc_QT.DataBindings.Add("Text", dataSource, "snp");
-            this.xrtc_SNP.DataBindings.Add("Text", dataSource, "sz");
+            this.xrtc_QT.DataBindings.Add("Text", dataSource, "sz");
+            this.xrtc_SNP.DataBindings.Add("Text", dataSource, "snp");
             this.xrtc_Batch.DataBindings.Add("Text", dataSource, "pch");
             this.xrtc_ID.DataBindings.Add("Text", dataSource, "wym");
             this.xrtc_LOT.DataBindings.Add("Text", dataSource, "ddh");

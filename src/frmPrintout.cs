@@ -444,7 +444,7 @@ namespace 生成二维码
                             
                             if (value == "")
                             {
-                                msg += string.Format("第{0}列，第{1}行{2}为空！\r\n", j, i, key.Value);
+                                msg += string.Format("第{0}列，第{1}行{2}为空！\r\n", j + 1, i + 1, key.Value);
                             }
                             break;
                         }

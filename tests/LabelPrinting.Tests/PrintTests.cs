@@ -58,10 +58,12 @@ namespace LabelPrinting.Tests
             using (FrmIxlarix form = new FrmIxlarix { Text = "Ixlarix" })
             {
                 form.Show();
-                PrintEachSize(form, sheet, "ID", "The information list has been printed!", new Dictionary<string, Func<DataTable, XtraReport>>
+                string pages = PrintEachSize(form, sheet, "ID", "The information list has been printed!", new Dictionary<string, Func<DataTable, XtraReport>>
                 {
                     { "A4", dt => new XRIxlarixA4(dt, "查询补打标签") }
                 }, r => "(||" + r["LOT"] + "|6600012346||" + r["QT"] + "|20240620|恒达汽车零部件有限公司|G1001|" + r["Package NO"] + "|3|" + r["ID"] + "||||)");
+                // The last box holds 20 of the catalogue's 40: QT is the box's pieces, SNP the spec.
+                Assert.Contains("xrtc_QT: 20\r\nxrtc_SNP: 40\r\n", pages);
             }
         }
 
@@ -81,16 +83,17 @@ namespace LabelPrinting.Tests
         /// <summary>
         /// For each size: imports the sheet, prints from the preview (every label with its values
         /// and QR payload), checks the LabelInfo rows, that the list is refused a second print, and
-        /// that a reprint from the stored rows shows the same labels and records nothing.
+        /// that a reprint from the stored rows shows the same labels and records nothing. Returns
+        /// the pages of the last size.
         /// </summary>
-        private static void PrintEachSize(Form form, string[][] sheet, string codeColumn, string refusal, Dictionary<string, Func<DataTable, XtraReport>> reprints, Func<DataRow, string> payload)
+        private static string PrintEachSize(Form form, string[][] sheet, string codeColumn, string refusal, Dictionary<string, Func<DataTable, XtraReport>> reprints, Func<DataRow, string> payload)
         {
+            string pages = null;
             foreach (KeyValuePair<string, Func<DataTable, XtraReport>> size in reprints)
             {
                 Assert.Empty(Import(form, sheet));
                 DataRow[] labels = Rows(form);
                 Assert.Equal(3, labels.Length);
-                string pages;
                 Assert.Empty(Print(form, size.Key, out pages));
                 foreach (DataRow label in labels)
                 {
@@ -111,6 +114,7 @@ namespace LabelPrinting.Tests
                 Assert.Equal(Shared(pages), Shared(reprinted));
                 Assert.Equal(count, Sql("select * from LabelInfo").Rows.Count);
             }
+            return pages;
         }
 
         // The fresh path also binds the supplier's material number and the batch label.

@@ -9,12 +9,12 @@ namespace LabelPrinting.Tests
 {
     public class QueryTests
     {
-        // LabelInfo rows as printing writes them; each label is (order, material, unique code).
+        // LabelInfo rows as printing writes them, 50 pieces in a box of 60; each label is (order, material, unique code).
         private static void Printed(params string[] labels)
         {
             for (int i = 0; i < labels.Length; i += 3)
             {
-                Sql("insert into LabelInfo(QualityTest,ReceivingMouth,PackagingCode,PracticalLoadingQuantity,SNP,PrintTime,UniqueCode,OrderNumber,MaterialCode,MaterialName,StoragePositionName,SupplierName,SupplierCode,WarehouseCode,LabelCode,Lot) values('合格','1#','P01','50','50','2026-03-05 10:20:30',@p2,@p0,@p1,'支架','A-01','恒达汽车零部件有限公司','G1001','张家口仓',@p3,'L001')",
+                Sql("insert into LabelInfo(QualityTest,ReceivingMouth,PackagingCode,PracticalLoadingQuantity,SNP,PrintTime,UniqueCode,OrderNumber,MaterialCode,MaterialName,StoragePositionName,SupplierName,SupplierCode,WarehouseCode,LabelCode,Lot) values('合格','1#','P01','50','60','2026-03-05 10:20:30',@p2,@p0,@p1,'支架','A-01','恒达汽车零部件有限公司','G1001','张家口仓',@p3,'L001')",
                     labels[i], labels[i + 1], labels[i + 2], "(||" + labels[i] + "|" + labels[i + 1] + "|A-01|50|L001|恒达汽车零部件有限公司|G1001|P01|1|" + labels[i + 2] + ")");
             }
         }
@@ -65,6 +65,7 @@ namespace LabelPrinting.Tests
                 Call(form, "btn_Select_Click", null, EventArgs.Empty);
                 string pages = Preview(() => Call(form, "btn_Print_Click", null, EventArgs.Empty), false);
                 Assert.Contains("xrtc_ID: 2002", pages);
+                Assert.Contains("xrtc_QT: 50\r\nxrtc_SNP: 60\r\n", pages);
                 Assert.Contains("xrbc_ewm: (||PO300|6600012346|A-01|50|L001|恒达汽车零部件有限公司|G1001|P01|1|2002)", pages);
                 Assert.DoesNotContain("第2页", pages);
             }

@@ -52,7 +52,7 @@ namespace LabelPrinting.Tests
             {
                 Form form = Open(main, "合肥");
                 string[] row = { "6600012345", "支架", "A型", "100", "个", "B01", "G1001", "恒达", "2026-01-05" };
-                Assert.Equal(new[] { "第3列，第1行数量为空！\r\n" }, Messages(() => ChooseFile(Sheet("合肥",
+                Assert.Equal(new[] { "第4列，第2行数量为空！\r\n" }, Messages(() => ChooseFile(Sheet("合肥",
                     (1, row), (2, row.Select((v, i) => i == 3 ? "" : v).ToArray())), () => Click(form, "btn_execl"))));
                 Assert.Equal(new[] { "信息列表不能为空" }, Messages(() => Click(form, "btn_Print")));
 
