@@ -18,8 +18,8 @@ namespace 生成二维码
 
         /// <summary>
         /// Each imported line is one package, so a part's packages are its line count and its SNP
-        /// the quantity of one line. The table has the ASN sheet's columns, one row per
-        /// 货运单号, part and batch.
+        /// the quantity of one line. XRZQZASN holds one ASN, so each 货运单号 gets its own note:
+        /// a table with the ASN sheet's columns, one row per part and batch of that shipment.
         /// </summary>
         protected override void Print(DataTable dt)
         {
@@ -39,14 +39,18 @@ namespace 生成二维码
                 MaterialCode = r.Field<string>("零件号"),
                 LOT = r.Field<string>("批次号")
             });
-            foreach (var group in groups)
+            foreach (var shipment in groups.GroupBy(g => g.Key.ASN))
             {
-                DataRow first = group.First();
-                decimal qty = group.Sum(r => Convert.ToDecimal(r["数量"]));
-                dataTable.Rows.Add(group.Key.ASN, group.Key.MaterialCode, first["零件描述1"], qty, first["数量"],
-                    group.Count(), group.Key.LOT, first["供应商编码"], first["供应商名称"]);
+                DataTable note = dataTable.Clone();
+                foreach (var group in shipment)
+                {
+                    DataRow first = group.First();
+                    decimal qty = group.Sum(r => Convert.ToDecimal(r["数量"]));
+                    note.Rows.Add(group.Key.ASN, group.Key.MaterialCode, first["零件描述1"], qty, first["数量"],
+                        group.Count(), group.Key.LOT, first["供应商编码"], first["供应商名称"]);
+                }
+                new XRZQZASN(note).ShowPreviewDialog();
             }
-            new XRZQZASN(dataTable).ShowPreviewDialog();
         }
     }
 }

@@ -1,6 +1,7 @@
 // Replacement for Aspose.Cells (paid, not used): only the members this project calls, with the
 // work done by NPOI 2.7.2 (XSSFWorkbook for .xlsx, HSSFWorkbook for .xls, DataFormatter for the
 // string values).
+using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -193,7 +194,7 @@ namespace Aspose.Cells
         internal Style(ICellStyle style)
         {
             ForegroundColor = Color.Empty;
-            if (style == null || style.FillPattern != FillPattern.SolidForeground)
+            if (style == null || Pattern(style) != FillPattern.SolidForeground)
             {
                 return;
             }
@@ -209,6 +210,22 @@ namespace Aspose.Cells
             if (rgb != null)
             {
                 ForegroundColor = Color.FromArgb(rgb[0], rgb[1], rgb[2]);
+            }
+        }
+
+        /// <summary>
+        /// A fill written without a pattern type (as some tools write theirs) makes NPOI throw; it
+        /// reads as no fill, as in Excel.
+        /// </summary>
+        private static FillPattern Pattern(ICellStyle style)
+        {
+            try
+            {
+                return style.FillPattern;
+            }
+            catch (InvalidOperationException)
+            {
+                return FillPattern.NoFill;
             }
         }
 

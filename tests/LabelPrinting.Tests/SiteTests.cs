@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using NPOI.OpenXml4Net.OPC;
 using Xunit;
 using 生成二维码;
 using static LabelPrinting.Tests.TestEnvironment;
@@ -70,8 +72,12 @@ namespace LabelPrinting.Tests
             using (FrmMain main = new FrmMain())
             {
                 Form form = Open(main, "张家港");
-                ChooseFile(Sheet("张家港", (1, new[] { "6600012345", "支架", "100", "B01", "G1001", "恒达", "SH01", "2026-01-05" }),
-                    (2, new[] { "6600012346", "螺栓", "50", "B02", "G1001", "恒达", "SH01", "2026-01-05" })), () => Click(form, "btn_execl"));
+                string[] first = { "6600012345", "支架", "100", "B01", "G1001", "恒达", "SH01", "2026-01-05" };
+                string[] second = { "6600012346", "螺栓", "50", "B02", "G1001", "恒达", "SH01", "2026-01-05" };
+                // Sheets saved by another tool, whose default fill has no pattern type, import like the template.
+                Assert.Equal(new[] { "第1列，第2行零件号为空！\r\n" }, Messages(() => ChooseFile(Untyped(Sheet("张家港",
+                    (1, first), (2, second.Select((v, i) => i == 0 ? "" : v).ToArray()))), () => Click(form, "btn_execl"))));
+                ChooseFile(Untyped(Sheet("张家港", (1, first), (2, second))), () => Click(form, "btn_execl"));
                 string pages = Printed(() => Click(form, "btn_Print"));
                 Assert.Contains("第1页\r\nxrTableCell1: 零件号\r\nxrtc_ljh: 6600012345", pages);
                 Assert.Contains("xrtc_ljh: 6600012346\r\nxrTableCell2: 零件名称\r\nxrtc_ljmc: 螺栓", pages);
@@ -103,16 +109,21 @@ namespace LabelPrinting.Tests
             {
                 Form form = Open(main, "张家港采购货运单");
                 Assert.Equal(new[] { "信息列表不能为空" }, Messages(() => Click(form, "btn_Print")));
-                ChooseFile(Sheet("张家港采购货运单", Lines()), () => Click(form, "btn_execl"));
-                string pages = Printed(() => Click(form, "btn_Print"));
-                // A sheet per shipment, a line per part and lot: HYD1 with two packages of 10 of
-                // 6600012345, HYD2 with one of 5 of 6600023456.
-                string[] sheets = Regex.Split(pages, "第\\d+页\r\n").Skip(1).ToArray();
-                Assert.Equal(2, sheets.Length);
-                Assert.Contains("xrtc_ASN: HYD1\r\nxrTableCell2: 供应商\r\nxrtc_SupplierId: G1001\r\nxrtc_SupplierName: 恒达\r\n", sheets[0]);
-                Assert.Contains(AsnLine("6600012345", "支架", "L1", "20", "10", "2"), sheets[0]);
-                Assert.Contains("xrtc_ASN: HYD2\r\nxrTableCell2: 供应商\r\nxrtc_SupplierId: G1002\r\nxrtc_SupplierName: 远航\r\n", sheets[1]);
-                Assert.Contains(AsnLine("6600023456", "螺栓", "L2", "5", "5", "1"), sheets[1]);
+                // HYD1 also carries a package of a second part.
+                ChooseFile(Sheet("张家港采购货运单", Lines().Append((4, new[] { "6600034567", "PO8", "K3", "垫片", "恒达", "G1001", "8", "A", "L3", "HYD1", "S004", "BOX", "ZJG" })).ToArray()),
+                    () => Click(form, "btn_execl"));
+                // A note per shipment, each a preview and a print job of its own, a line per part and lot.
+                List<string> notes = PrintEach(() => Click(form, "btn_Print"));
+                Assert.Equal(2, notes.Count);
+                string[] jobs = Regex.Split(File.ReadAllText(Path.Combine(Base, "Printer", "Default.txt")), "==== Default [^=]* ====\r\n");
+                Assert.Equal(notes, jobs.Skip(jobs.Length - 2));
+                Assert.Contains("xrtc_ASN: HYD1\r\nxrTableCell2: 供应商\r\nxrtc_SupplierId: G1001\r\nxrtc_SupplierName: 恒达\r\n", notes[0]);
+                Assert.Contains(AsnLine("6600012345", "支架", "L1", "20", "10", "2"), notes[0]);
+                Assert.Contains(AsnLine("6600034567", "垫片", "L3", "8", "8", "1"), notes[0]);
+                Assert.DoesNotContain("HYD2", notes[0]);
+                Assert.Contains("xrtc_ASN: HYD2\r\nxrTableCell2: 供应商\r\nxrtc_SupplierId: G1002\r\nxrtc_SupplierName: 远航\r\n", notes[1]);
+                Assert.Contains(AsnLine("6600023456", "螺栓", "L2", "5", "5", "1"), notes[1]);
+                Assert.DoesNotContain("HYD1", notes[1]);
             }
         }
 
@@ -125,6 +136,45 @@ namespace LabelPrinting.Tests
                 (2, new[] { "6600012345", "PO8", "K1", "支架", "恒达", "G1001", "10", "A", "L1", "HYD1", "S002", "BOX", "ZJG" }),
                 (3, new[] { "6600023456", "PO9", "K2", "螺栓", "远航", "G1002", "5", "B", "L2", "HYD2", "S003", "BOX", "ZJG" })
             };
+        }
+
+        /// <summary>Gives the workbook at path a default fill with no pattern type, as other tools save it.</summary>
+        private static string Untyped(string path)
+        {
+            OPCPackage package = OPCPackage.Open(path, PackageAccess.READ_WRITE);
+            PackagePart styles = package.GetPart(PackagingUriHelper.CreatePartName("/xl/styles.xml"));
+            string xml;
+            using (StreamReader reader = new StreamReader(styles.GetInputStream()))
+            {
+                xml = reader.ReadToEnd();
+            }
+            using (StreamWriter writer = new StreamWriter(styles.GetOutputStream()))
+            {
+                writer.Write(xml.Replace("<patternFill patternType=\"none\"/>", "<patternFill/>"));
+            }
+            package.Close();
+            return path;
+        }
+
+        /// <summary>Runs action and prints from each report preview it opens; returns their pages in order.</summary>
+        private static List<string> PrintEach(Action action)
+        {
+            List<string> printed = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form preview = Application.OpenForms["ReportPreview"];
+                    if (preview != null && preview.Visible)
+                    {
+                        printed.Add(preview.Controls["txt_Pages"].Text);
+                        ((Button)preview.Controls["btn_Print"]).PerformClick();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return printed;
         }
 
         /// <summary>
