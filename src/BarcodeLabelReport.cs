@@ -17,11 +17,16 @@ namespace 生成二维码
         /// The target location is one value for the whole batch and is copied onto every label.
         /// </summary>
         private string mbkw;
+        /// <summary>
+        /// The designer's page height, one label.
+        /// </summary>
+        private int labelHeight;
         public BarcodeLabelReport(System.Data.DataTable _dt, string _mbkw)
         {
             InitializeComponent();
             this.dtExecl = _dt;
             this.mbkw = _mbkw;
+            this.labelHeight = this.PageHeight;
         }
 
         /// <summary>
@@ -120,8 +125,8 @@ namespace 生成二维码
 
 
             // This reads the page height set by the designer (550 tenths of a millimetre), which
-            // is one label.
-            int d = this.PageHeight;
+            // is one label, so a document made again is not stretched twice.
+            int d = this.labelHeight;
 
             // The page is stretched to hold every label on one continuous page. For example, 3
             // rows give 550 × 3 = 1650. Each Detail band is 488 high and is kept together.

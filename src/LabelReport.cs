@@ -167,7 +167,7 @@ namespace 生成二维码
         }
         /// <summary>
         /// Builds the label rows from stored records, reading columns by their English field names.
-        /// Unlike the fresh path, no fonts are shrunk and the batch number label is not bound.
+        /// Unlike the fresh path, no fonts are shrunk.
         /// </summary>
         void bbxdy()
         {
@@ -234,6 +234,7 @@ namespace 生成二维码
             this.xrtc_gysbm.DataBindings.Add("Text", dttable, "gysbm");
             this.xrtc_ckdm.DataBindings.Add("Text", dttable, "ckdm");
             this.xrbc_ewm.DataBindings.Add("Text", dttable, "ewm");
+            this.xrlb_pch.DataBindings.Add("Text", dttable, "pch");
         }
     }
 }

@@ -322,7 +322,7 @@ namespace 生成二维码
             xrtc_gysbm.DataBindings.Add("Text", ds, "gysbm");
             xrtc_ckdm.DataBindings.Add("Text", ds, "ckdm");
             xrbc_ewm.DataBindings.Add("Text", ds, "ewm");
-           
+            xrlb_pch.DataBindings.Add("Text", ds, "pch");
 
         }
 		/// <summary>

@@ -306,6 +306,7 @@ namespace 生成二维码
             this.xrtc_gysbm.DataBindings.Add("Text", myDataSet, "gysbm");
             this.xrtc_ckdm.DataBindings.Add("Text", myDataSet, "ckdm");
             this.xrbc_ewm.DataBindings.Add("Text", myDataSet, "ewm");
+            this.xrlb_pch.DataBindings.Add("Text", myDataSet, "pch");
             #endregion
         }
         /// <summary> 

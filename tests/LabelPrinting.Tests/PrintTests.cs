@@ -117,10 +117,10 @@ namespace LabelPrinting.Tests
             return pages;
         }
 
-        // The fresh path also binds the supplier's material number and the batch label.
+        // The fresh path also binds the supplier's material number.
         private static string Shared(string pages)
         {
-            return string.Join("\n", pages.Split('\n').Where(l => !l.StartsWith("xrtc_gyswlh:") && !l.StartsWith("xrlb_pch:")));
+            return string.Join("\n", pages.Split('\n').Where(l => !l.StartsWith("xrtc_gyswlh:")));
         }
 
         private static List<string> Print(Form form, string size, out string pages)
