@@ -361,10 +361,12 @@ namespace 生成二维码
         private void TabPageRemove()
         {
             // Removing from the end keeps the remaining indices valid while the collection
-            // shrinks.
+            // shrinks. Disposing a page also disposes the screen it holds.
             for (int i = tc_From.TabCount - 1; i >= 0; i--)
             {
+                TabPage tabPage = tc_From.TabPages[i];
                 tc_From.TabPages.RemoveAt(i);
+                tabPage.Dispose();
             }
         }
 
@@ -375,7 +377,9 @@ namespace 生成二维码
             {
                 return;
             }
-            tc_From.TabPages.Remove(tc_From.SelectedTab);
+            TabPage tabPage = tc_From.SelectedTab;
+            tc_From.TabPages.Remove(tabPage);
+            tabPage.Dispose();
         }
 
         private void btn_All_Click(object sender, EventArgs e)
@@ -383,7 +387,9 @@ namespace 生成二维码
             // This loop matches TabPageRemove and removes from the end for the same reason.
             for (int i = tc_From.TabCount - 1; i >= 0; i--)
             {
+                TabPage tabPage = tc_From.TabPages[i];
                 tc_From.TabPages.RemoveAt(i);
+                tabPage.Dispose();
             }
         }
 

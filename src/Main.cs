@@ -12,13 +12,15 @@ namespace 生成二维码
         #region tabcontrol 删除对应的tabpage
         /// <summary>
         /// Removes from the end so the remaining indices stay valid while the collection shrinks.
-        /// Only one screen is shown at a time.
+        /// Only one screen is shown at a time. Disposing a page also disposes the screen it holds.
         /// </summary>
         private void TabPageRemove()
         {
             for (int i = tc_From.TabCount - 1; i >= 0; i--)
             {
+                TabPage tb = this.tc_From.TabPages[i];
                 this.tc_From.TabPages.RemoveAt(i);
+                tb.Dispose();
             }
         }
 
