@@ -136,7 +136,7 @@ namespace 生成二维码
 
                 if (Convert.ToBoolean(result_dic["Status"].Trim()))
                 {
-                    string barcodeJsonstr = result_dic["Data"].Trim();
+                    string barcodeJsonstr = result_dic["Data"]?.Trim();
 
                     if (!string.IsNullOrWhiteSpace(barcodeJsonstr))
                     {

@@ -53,11 +53,13 @@ namespace 生成二维码
                     // example, "~$telranex" becomes "telranex".
                     filename = filename.IndexOf('$') == 1 ? filename.Split('$')[1].ToString() : filename;
                     // Only the template named telranex is loaded, and the loop stops at the first
-                    // match. Its directory is rebuilt from templatepath, so a match found in a
-                    // subfolder is looked up at the top level.
+                    // match. It is opened from the folder it was found in, under the name without
+                    // its prefix (an Excel owner file "~$telranex" stands beside "telranex"); a
+                    // prefixed template with no such file beside it is opened itself.
                     if (filename == "telranex")
                     {
-                        string filepath = templatepath + @"\" + filename + Path.GetExtension(item);
+                        string filepath = Path.Combine(Path.GetDirectoryName(item), filename + Path.GetExtension(item));
+                        filepath = File.Exists(filepath) ? filepath : item;
                         if (Path.GetExtension(item) == ".xlsx" || Path.GetExtension(item) == ".xls")
                         {
                             dgvload_Excle(filepath);
@@ -223,11 +225,10 @@ namespace 生成二维码
 
             for (int row = 0; row < rows; row++)
             {
-                if (dgData[row, colIndex] != null)
+                if (dgData[colIndex, row].Value != null)
                 {
-                    // dgData[row, colIndex] is the indexer that takes column first, then row. It
-                    // is passed the row index first, and its ToString() is measured.
-                    len = Encoding.Default.GetBytes(dgData[row, colIndex].ToString().Trim()).Length;
+                    // The indexer takes column first, then row.
+                    len = Encoding.Default.GetBytes(dgData[colIndex, row].Value.ToString().Trim()).Length;
                     if (len > max)
                         max = len;
                 }
@@ -257,9 +258,12 @@ namespace 生成二维码
             }
             try
             {
-                // A failure to read the file returns null rather than throwing. The later
-                // data.Rows access then throws into the catch below.
+                // A failure to read the file has been shown, and null ends the import.
                 DataTable data = GetDataFromExcelByCom(openFileDialog.FileName);
+                if (data == null)
+                {
+                    return;
+                }
                 List<int> list = new List<int>();
                 for (int i = 0; i < data.Rows.Count; i++)
                 {
@@ -286,6 +290,12 @@ namespace 生成二维码
                         break;
                     }
                     data.Rows.RemoveAt(list[j]);
+                }
+                // No template was found when the form loaded.
+                if (_dgvExecl == null)
+                {
+                    MessageBox.Show("导入Excel模板错误，规定Excel模板不存在");
+                    return;
                 }
                 List<string> tempColumns = new List<string>();
                 for (int i = 0; i < _dgvExecl.Columns.Count; i++)
@@ -330,8 +340,11 @@ namespace 生成二维码
                 DataTable dataTable = new SQLiteHelper().ExecuteQuery(cmdText,
                     SQLiteHelper.MakeSQLiteParameter("@machinecode", DbType.String, machineCode),
                     SQLiteHelper.MakeSQLiteParameter("@role", DbType.String, value));
-                // Assumes a register row exists for this machine and role. With no row the
-                // indexing throws, and the catch shows the message and rethrows.
+                if (dataTable.Rows.Count == 0)
+                {
+                    MessageBox.Show("注册信息未找到！");
+                    return;
+                }
                 string text = dataTable.Rows[0]["name"].ToString().Trim();
                 string text2 = dataTable.Rows[0]["code"].ToString().Trim();
                 Cursor = Cursors.WaitCursor;
@@ -389,8 +402,9 @@ namespace 生成二维码
                 }
                 return dtData;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return null;
             }
         }
@@ -438,19 +452,18 @@ namespace 生成二维码
                 for (int j = 0; j < data.Columns.Count; j++)
                 {
                     string text2 = data.Rows[i][j].ToString().Trim();
-                    // A column matches a field only when its header text equals the stored value
-                    // exactly, including any "Time," prefix.
+                    // A column matches a field when its header text equals the stored value, or
+                    // the stored value without its "Time," prefix.
                     foreach (KeyValuePair<int, string> requiredField in _RequiredFields)
                     {
-                        if (!(data.Columns[j].ToString() == requiredField.Value))
+                        if (!(data.Columns[j].ToString() == requiredField.Value || "Time," + data.Columns[j] == requiredField.Value))
                         {
                             continue;
                         }
-                        // Values containing a comma are treated as date fields. Blank and
-                        // unparsable values are reported using the part after the comma, and a
-                        // parsed value is rewritten with DateTime.ToString() in the current
-                        // culture.
-                        if (requiredField.Value.Split(',').Length > 1)
+                        // Values starting with "Time," are date fields. Blank and unparsable
+                        // values are reported using the part after the comma, and a parsed value
+                        // is rewritten with DateTime.ToString() in the current culture.
+                        if (requiredField.Value.StartsWith("Time,"))
                         {
                             DateTime result = default(DateTime);
                             if (text2 == "")
@@ -620,7 +633,7 @@ namespace 生成二维码
                     // Select also counts the current row, so a result above 1 means an earlier or
                     // later row has the same material, supplier and batch. Row 0 is skipped, and
                     // its duplicates are caught when the later row is reached.
-                    if (i != 0 && dtNew.Select(string.Format("物料号='{0}' and 供应商编码='{1}' and 批次号='{2}'", text3, text4, text5)).Length > 1)
+                    if (i != 0 && dtNew.Select(string.Format("物料号='{0}' and 供应商编码='{1}' and 批次号='{2}'", text3.Replace("'", "''"), text4.Replace("'", "''"), text5.Replace("'", "''"))).Length > 1)
                     {
                         flag = false;
                         MessageBox.Show("第" + (i + 1) + "行，供应商编码为:" + text4 + "物料号为:" + text3 + "批次号为:" + text5 + "数据已存在");
@@ -880,7 +893,7 @@ namespace 生成二维码
                                 break;
                             }
                             //判断批次号是否重复
-                            if (i != 0 && dtNew.Select(string.Format("物料号='{0}' and 供应商编码='{1}' and 批次号='{2}'", text8, text10, text11)).Length > 1)
+                            if (i != 0 && dtNew.Select(string.Format("物料号='{0}' and 供应商编码='{1}' and 批次号='{2}'", text8.Replace("'", "''"), text10.Replace("'", "''"), text11.Replace("'", "''"))).Length > 1)
                             {
                                 flag = false;
                                 MessageBox.Show("第" + (i + 1) + "行，供应商编码为:" + text10 + "物料号为:" + text8 + "批次号为:" + text11 + "数据已存在");
@@ -960,7 +973,7 @@ namespace 生成二维码
                                 break;
                             }
                             //判断批次号是否重复
-                            if (i != 0 && dtNew.Select(string.Format("物料号='{0}' and 供应商编码='{1}' and 批次号='{2}'", text8, text10, text11)).Length > 1)
+                            if (i != 0 && dtNew.Select(string.Format("物料号='{0}' and 供应商编码='{1}' and 批次号='{2}'", text8.Replace("'", "''"), text10.Replace("'", "''"), text11.Replace("'", "''"))).Length > 1)
                             {
                                 flag = false;
                                 MessageBox.Show("第" + (i + 1) + "行，供应商编码为:" + text10 + "物料号为:" + text8 + "批次号为:" + text11 + "数据已存在");
@@ -1159,7 +1172,7 @@ namespace 生成二维码
                         // Select returns the live rows of dataTable. The order number, code and
                         // package number are written into them, and ItemArray then copies them to
                         // dataTable2.
-                        DataRow[] array = dataTable.Select(string.Format("供应商编码='{0}'", item.Key));
+                        DataRow[] array = dataTable.Select(string.Format("供应商编码='{0}'", item.Key.Replace("'", "''")));
                         string value = item.Key + RandomNum();
                         for (int m = 0; m < array.Length; m++)
                         {
@@ -1251,7 +1264,7 @@ namespace 生成二维码
                     foreach (IGrouping<string, DataRow> item2 in from dr in dataTable4.Rows.Cast<DataRow>()
                                                                  group dr by dr["供应商编码"].ToString())
                     {
-                        DataRow[] array2 = dataTable4.Select(string.Format("供应商编码='{0}'", item2.Key));
+                        DataRow[] array2 = dataTable4.Select(string.Format("供应商编码='{0}'", item2.Key.Replace("'", "''")));
                         // Within one supplier code all rows must share one order number. The check
                         // in the other direction follows: that order number must not appear under
                         // another supplier code.
@@ -1264,7 +1277,7 @@ namespace 生成二维码
                         }
                         // This is only reached when the supplier has exactly one order number, so
                         // list[0] is that number.
-                        DataRow[] array3 = dataTable4.Select(string.Format("订单号='{0}'", list[0].Key.ToString()));
+                        DataRow[] array3 = dataTable4.Select(string.Format("订单号='{0}'", list[0].Key.ToString().Replace("'", "''")));
                         foreach (DataRow dataRow in array3)
                         {
                             if (dataRow["供应商编码"].ToString() != item2.Key)
@@ -1673,7 +1686,7 @@ namespace 生成二维码
                     {
                         if (Convert.ToBoolean(dataTable2["Status"].Trim()))
                         {
-                            string data = dataTable2["Data"].Trim();
+                            string data = dataTable2["Data"]?.Trim();
                             if (string.IsNullOrWhiteSpace(data))
                             {
                                 if (value == "供应商")
@@ -1692,9 +1705,8 @@ namespace 生成二维码
                                     // The JSON is parsed before the delete, so an unparsable
                                     // payload leaves the existing records untouched.
                                     DataTable newData = JsonConvert.DeserializeObject<DataTable>(data);
-                                    //清除数据库中的Material表
+                                    //清除数据库中的Material表，与插入同在一个事务中
                                     string cmdText1 = "delete from material";
-                                    new SQLiteHelper().ExecuteNonQuery(cmdText1);
                                     //插入备案
                                     StringBuilder strSql = new StringBuilder();
                                     strSql.Append("insert into Material(");
@@ -1742,7 +1754,7 @@ namespace 生成二维码
                                     }
                                     // All rows are inserted with one statement text, using one
                                     // parameter set per material.
-                                    new SQLiteHelper().ExecuteNonQueryBatch(cmdText2, sQLiteParameters);
+                                    new SQLiteHelper().ExecuteNonQueryBatch(cmdText2, sQLiteParameters, cmdText1);
                                     MessageBox.Show("更新数据成功！");
                                 }
                                 catch (Exception ex)

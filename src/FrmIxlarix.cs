@@ -59,9 +59,11 @@ namespace 生成二维码
                     str = str.IndexOf('$') == 1 ? str.Split('$')[1].ToString() : str;
                     if (this.Text == str)
                     {
-                        // The path is rebuilt from the top template folder, so a match found in a
-                        // subfolder is opened from the top folder.
-                        string dir = filePath + @"\" + str + System.IO.Path.GetExtension(file);
+                        // The template is opened from the folder it was found in, under the name
+                        // without its prefix, as for an Excel owner file "~$Ixlarix" beside
+                        // "Ixlarix"; a prefixed template with no such file beside it is opened itself.
+                        string dir = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(file), str + System.IO.Path.GetExtension(file));
+                        dir = File.Exists(dir) ? dir : file;
                         if (System.IO.Path.GetExtension(file) == ".xlsx" || System.IO.Path.GetExtension(file) == ".xls")
                         {
                             dgvload_Excle(dir);
@@ -187,11 +189,9 @@ namespace 生成二维码
             int width = 0;
             for (int i = 0; i < rowCount; i++)
             {
-                // dgData[i, colIndex] is indexed as column i, row colIndex, and the result is the
-                // cell object rather than its value.
-                if (dgData[i, colIndex] != null)
+                if (dgData[colIndex, i].Value != null)
                 {
-                    width = Encoding.Default.GetBytes(dgData[i, colIndex].ToString().Trim()).Length;
+                    width = Encoding.Default.GetBytes(dgData[colIndex, i].Value.ToString().Trim()).Length;
                     if (width > byteLen)
                         byteLen = width;
                 }
@@ -218,6 +218,7 @@ namespace 生成二维码
             try
             {
                 DataTable t_dt = GetDataFromExcelByCom(fileDialog.FileName);
+                if (t_dt == null) return;
                 //删除空行
                 List<int> removeRows = new List<int>();
 
@@ -244,6 +245,12 @@ namespace 生成二维码
                     t_dt.Rows.RemoveAt(removeRows[i]);
                 }
 
+                // No template was found when the form loaded.
+                if (_dgvExecl == null)
+                {
+                    MessageBox.Show("Error importing excel template,default excel template does not exist");
+                    return;
+                }
                 //验证导入的表头和数据方便合规(必要列) 各列名称必须一致（DataColumn）
                 List<string> excelColumns = new List<string>();
 
@@ -303,7 +310,7 @@ namespace 生成二维码
         }
 
         /// <summary>
-        /// Any load failure returns null instead of throwing.
+        /// A load failure shows its own message and returns null.
         /// </summary>
         DataTable GetDataFromExcelByCom(string fileName)
         {
@@ -332,8 +339,9 @@ namespace 生成二维码
                     return null;
                 return dt;
             }
-            catch
+            catch (Exception er)
             {
+                MessageBox.Show(er.Message);
                 return null;
             }
         }
@@ -384,10 +392,10 @@ namespace 生成二维码
                     string value = data.Rows[i][c].ToString().Trim();
                     foreach (var keyValuePair in _RequiredFields)
                     {
-                        if (data.Columns[c].ToString() == keyValuePair.Value)
+                        if (data.Columns[c].ToString() == keyValuePair.Value || "Time," + data.Columns[c] == keyValuePair.Value)
                         {
                             //必要列
-                            if (keyValuePair.Value.Split(',').Length > 1)
+                            if (keyValuePair.Value.StartsWith("Time,"))
                             {
                                 DateTime studentDate;
                                 studentDate = new DateTime();
@@ -557,7 +565,7 @@ namespace 生成二维码
                     }
                     else
                     {
-                        if (Convert.ToDouble(Total_PCS) <= 0)
+                        if (!double.TryParse(Total_PCS, out double pcs) || pcs <= 0)
                         {
                             flag = false;
                             MessageBox.Show(string.Format("Line {0}, Total PCS must be greater than 0", i + 1));
@@ -599,7 +607,7 @@ namespace 生成二维码
                     }
                     else
                     {
-                        if (Convert.ToDouble(QT) > 0)
+                        if (double.TryParse(QT, out double qt) && qt > 0)
                         {
                             dtNew.Rows[i]["Spec"] = QT;
                         }
@@ -669,7 +677,7 @@ namespace 生成二维码
                     //验证是否有重复记录
                     if (i != 0)
                     {
-                        int repeat_Count = dtNew.Select(string.Format("[Material Code]='{0}' and [Supplier Code]='{1}' and Batch='{2}'", MaterialCode, SupplierCode, Batch)).Length;
+                        int repeat_Count = dtNew.Select(string.Format("[Material Code]='{0}' and [Supplier Code]='{1}' and Batch='{2}'", MaterialCode.Replace("'", "''"), SupplierCode.Replace("'", "''"), Batch.Replace("'", "''"))).Length;
                         if (repeat_Count > 1)
                         {
                             flag = false;
@@ -714,7 +722,7 @@ namespace 生成二维码
                     }
                     else
                     {
-                        if (Convert.ToDouble(Total_PCS) <= 0)
+                        if (!double.TryParse(Total_PCS, out double pcs) || pcs <= 0)
                         {
                             flag = false;
                             MessageBox.Show(string.Format("Line {0}, Total PCS must be greater than 0", i + 1));
@@ -750,7 +758,7 @@ namespace 生成二维码
                     }
                     else
                     {
-                        if (Convert.ToDouble(QT) > 0)
+                        if (double.TryParse(QT, out double qt) && qt > 0)
                         {
                             dtNew.Rows[i]["Spec"] = QT;
                         }
@@ -815,7 +823,7 @@ namespace 生成二维码
                     //验证是否有重复记录
                     if (i != 0)
                     {
-                        int repeat_Count = dtNew.Select(string.Format("[Material Code]='{0}' and [Supplier Code]='{1}' and Batch='{2}'", MaterialCode, SupplierCode, Batch)).Length;
+                        int repeat_Count = dtNew.Select(string.Format("[Material Code]='{0}' and [Supplier Code]='{1}' and Batch='{2}'", MaterialCode.Replace("'", "''"), SupplierCode.Replace("'", "''"), Batch.Replace("'", "''"))).Length;
                         if (repeat_Count > 1)
                         {
                             flag = false;
@@ -865,7 +873,7 @@ namespace 生成二维码
                     }
                     else
                     {
-                        if (Convert.ToDouble(Total_BOX) <= 0)
+                        if (!double.TryParse(Total_BOX, out double box) || box <= 0)
                         {
                             flag = false;
                             MessageBox.Show(string.Format("Line {0}, Total BOX must be greater than 0", i + 1));
@@ -909,7 +917,7 @@ namespace 生成二维码
                     }
                     else
                     {
-                        if (Convert.ToDouble(QT) > 0)
+                        if (double.TryParse(QT, out double qt) && qt > 0)
                         {
                             dtNew.Rows[i]["Spec"] = QT;
                         }
@@ -973,7 +981,7 @@ namespace 生成二维码
                     //验证是否有重复记录
                     if (i != 0)
                     {
-                        int repeat_Count = dtNew.Select(string.Format("[Material Code]='{0}' and [Supplier Code]='{1}' and Batch='{2}'", MaterialCode, SupplierCode, Batch)).Length;
+                        int repeat_Count = dtNew.Select(string.Format("[Material Code]='{0}' and [Supplier Code]='{1}' and Batch='{2}'", MaterialCode.Replace("'", "''"), SupplierCode.Replace("'", "''"), Batch.Replace("'", "''"))).Length;
                         if (repeat_Count > 1)
                         {
                             flag = false;
@@ -1093,7 +1101,7 @@ namespace 生成二维码
                     foreach (var item in split_dtNew_GroupBy)
                     {
                         //按供应商每个箱子的PCS 
-                        DataRow[] rowarray = split_dtNew.Select(string.Format("[Supplier Code]='{0}'", item.Key));
+                        DataRow[] rowarray = split_dtNew.Select(string.Format("[Supplier Code]='{0}'", item.Key.Replace("'", "''")));
 
                         // One lot value is drawn per supplier group and shared by every box of
                         // that supplier.
@@ -1207,7 +1215,7 @@ namespace 生成二维码
                     foreach (var item in split_dtNew_GroupBy)
                     {
                         //按供应商每个箱子的PCS 
-                        DataRow[] rowarray = split_dtNew.Select(string.Format("[Supplier Code]='{0}'", item.Key));
+                        DataRow[] rowarray = split_dtNew.Select(string.Format("[Supplier Code]='{0}'", item.Key.Replace("'", "''")));
 
                         // In this mode the LOT comes from the spreadsheet instead of being
                         // generated, so every row of one supplier must carry the same LOT.
@@ -1222,7 +1230,7 @@ namespace 生成二维码
 
                         // This is the reverse check: every row holding that LOT must belong to
                         // this supplier, which keeps LOT and supplier one to one.
-                        DataRow[] rowarray_SC = split_dtNew.Select(string.Format("[LOT]='{0}'", split_dtNew_GroupBy_Lot[0].Key.ToString()));
+                        DataRow[] rowarray_SC = split_dtNew.Select(string.Format("[LOT]='{0}'", split_dtNew_GroupBy_Lot[0].Key.ToString().Replace("'", "''")));
 
                         foreach (var row_SC in rowarray_SC)
                         {
@@ -1575,7 +1583,7 @@ namespace 生成二维码
                 {
                     if (Convert.ToBoolean(dictionaryJson["Status"].Trim()))
                     {
-                        string result = dictionaryJson["Data"].Trim();
+                        string result = dictionaryJson["Data"]?.Trim();
                         if (string.IsNullOrWhiteSpace(result))
                         {
                             MessageBox.Show("Update data is empty!");
@@ -1586,11 +1594,9 @@ namespace 生成二维码
                             {
                                 DataTable t_dt = JsonConvert.DeserializeObject<DataTable>(result);
 
-                                // All catalogue rows are deleted before the new ones are inserted.
-                                // If the insert fails, the catalogue is left empty until the next
-                                // successful update.
+                                // All catalogue rows are deleted in the same transaction that
+                                // inserts the new ones, so a failed update keeps the catalogue.
                                 string strSql = "delete from material";
-                                new SQLiteHelper().ExecuteNonQuery(strSql);
 
                                 StringBuilder strSql_2 = new StringBuilder();
 
@@ -1643,7 +1649,7 @@ namespace 生成二维码
                                 }
                                 // All rows are written in one batch call using one parameter array
                                 // per row.
-                                new SQLiteHelper().ExecuteNonQueryBatch(sql, listParas);
+                                new SQLiteHelper().ExecuteNonQueryBatch(sql, listParas, strSql);
 
 
                                 MessageBox.Show("Update data succeed!");

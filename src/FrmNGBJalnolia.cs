@@ -46,7 +46,11 @@ namespace 生成二维码
                     // does not.
                     name = name.IndexOf('$') == 1 ? name.Split('$')[1].ToString() : name;
 
-                    string path1 = path + @"\" + name + Path.GetExtension(item);
+                    // The template is opened from the folder it was found in, under the name
+                    // without its prefix, as for an Excel owner file "~$宁波英瑞杰" beside
+                    // "宁波英瑞杰"; a prefixed template with no such file beside it is opened itself.
+                    string path1 = Path.Combine(Path.GetDirectoryName(item), name + Path.GetExtension(item));
+                    path1 = File.Exists(path1) ? path1 : item;
 
                     // A template is only used when its file name (after the '$' handling) equals
                     // the form's Text. This is how the form finds the column layout it expects.
@@ -266,11 +270,10 @@ namespace 生成二维码
             int cellwidth;
             for (int i = 0; i < rowsCount; i++)
             {
-                // The indexer is [column, row]. Here i runs over rows and is passed as the column
-                // index.
-                if (dgData[i, colIndex] != null)
+                // The indexer is [column, row].
+                if (dgData[colIndex, i].Value != null)
                 {
-                    cellwidth = Encoding.Default.GetBytes(dgData[i, colIndex].ToString().Trim()).Length;
+                    cellwidth = Encoding.Default.GetBytes(dgData[colIndex, i].Value.ToString().Trim()).Length;
                     if (cellwidth > maxWidth)
                     {
                         maxWidth = cellwidth;
@@ -298,6 +301,10 @@ namespace 生成二维码
             {
 
                 DataTable dtNew = GetDataFromExcelByCom(dlg.FileName);
+                if (dtNew == null)
+                {
+                    return;
+                }
 
                 #region 去除空行
 
@@ -330,6 +337,13 @@ namespace 生成二维码
                 }
 
                 #endregion
+
+                // No template, or no sheet for this role, was found when the form loaded.
+                if (_dgvExecl == null)
+                {
+                    MessageBox.Show("导入Excel模板错误，规定Excel模板不存在");
+                    return;
+                }
 
                 List<string> list1 = new List<string>();
 
@@ -386,8 +400,11 @@ namespace 生成二维码
                     SQLiteHelper.MakeSQLiteParameter("@machinecode", DbType.String, machineCode),
                     SQLiteHelper.MakeSQLiteParameter("@role", DbType.String, role) });
 
-                // This assumes the machine is registered for the current role. If no register row
-                // exists, Rows[0] throws, and the exception reaches the catch below.
+                if (dtRr.Rows.Count == 0)
+                {
+                    MessageBox.Show("注册信息未找到！");
+                    return;
+                }
                 string name = dtRr.Rows[0]["name"].ToString().Trim();
                 string code = dtRr.Rows[0]["code"].ToString().Trim();
 
@@ -462,8 +479,9 @@ namespace 生成二维码
 
                 return data;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return null;
             }
         }
@@ -523,12 +541,11 @@ namespace 生成二维码
 
                     foreach (var item in _RequiredFields)
                     {
-                        // A column is checked by whole-name equality with the stored entry,
-                        // including any "Time," prefix. The break stops at the first matching
-                        // rule.
-                        if (data.Columns[j].ToString() == item.Value)
+                        // A column is checked by name equality with the stored entry, with or
+                        // without its "Time," prefix. The break stops at the first matching rule.
+                        if (data.Columns[j].ToString() == item.Value || "Time," + data.Columns[j] == item.Value)
                         {
-                            if (item.Value.Split(',').Length > 1)
+                            if (item.Value.StartsWith("Time,"))
                             {
                                 DateTime dtTemp = new DateTime();
 
@@ -761,7 +778,7 @@ namespace 生成二维码
                         // The table already contains row i, so more than one match means an
                         // earlier row has the same material, supplier and batch. Row 0 has nothing
                         // before it, so it is skipped.
-                        if (dtNew.Select(string.Format("物料号='{0}' and 供应商编码='{1}' and 批次号='{2}'", materialCode, supplierCode, batchNumber)).Length > 1)
+                        if (dtNew.Select(string.Format("物料号='{0}' and 供应商编码='{1}' and 批次号='{2}'", materialCode.Replace("'", "''"), supplierCode.Replace("'", "''"), batchNumber.Replace("'", "''"))).Length > 1)
                         {
                             flag = false;
                             MessageBox.Show("第" + (i + 1) + "行，供应商编码为:" + supplierCode + "物料号为:" + materialCode + "批次号为:" + batchNumber + "数据已存在");
@@ -1222,7 +1239,7 @@ namespace 生成二维码
 
                                 if (i != 0)
                                 {
-                                    if (dtNew.Select(string.Format("物料号='{0}' and 供应商编码='{1}' and 批次号='{2}'", materialCode, supplierCode, batchNumber)).Length > 1)
+                                    if (dtNew.Select(string.Format("物料号='{0}' and 供应商编码='{1}' and 批次号='{2}'", materialCode.Replace("'", "''"), supplierCode.Replace("'", "''"), batchNumber.Replace("'", "''"))).Length > 1)
                                     {
                                         flag = false;
                                         MessageBox.Show("第" + (i + 1) + "行，供应商编码为:" + supplierCode + "物料号为:" + materialCode + "批次号为:" + batchNumber + "数据已存在");
@@ -1486,7 +1503,7 @@ namespace 生成二维码
                                 // The rows returned by Select belong to dtNewX, so the edits below
                                 // change dtNewX itself. Each edited row is then copied into
                                 // dtNewX2.
-                                DataRow[] drs = dtNewX.Select(string.Format("供应商编码='{0}'", item.Key));
+                                DataRow[] drs = dtNewX.Select(string.Format("供应商编码='{0}'", item.Key.Replace("'", "''")));
 
                                 string odernumber = item.Key + RandomNum();          //修改订单号
 
@@ -1609,7 +1626,7 @@ namespace 生成二维码
 
                             foreach (var item in dtNewX.Rows.Cast<DataRow>().GroupBy(dr => dr["供应商编码"].ToString()))
                             {
-                                DataRow[] drs = dtNewX.Select(string.Format("供应商编码='{0}'", item.Key));       //同一供应商
+                                DataRow[] drs = dtNewX.Select(string.Format("供应商编码='{0}'", item.Key.Replace("'", "''")));       //同一供应商
 
                                 // Within one supplier, every box must share a single order number,
                                 // and below, that order number must belong to no other supplier.
@@ -1624,7 +1641,7 @@ namespace 生成二维码
                                 }
                                 else       //同一供应商号的订单号有相同的情况
                                 {
-                                    DataRow[] drodernumber = dtNewX.Select(string.Format("订单号='{0}'", drO[0].Key.ToString()));     //获取订单的供应商是否相同
+                                    DataRow[] drodernumber = dtNewX.Select(string.Format("订单号='{0}'", drO[0].Key.ToString().Replace("'", "''")));     //获取订单的供应商是否相同
                                     foreach (var drOitem in drodernumber)
                                     {
                                         if (drOitem["供应商编码"].ToString() != item.Key)
@@ -2111,7 +2128,7 @@ namespace 生成二维码
                     {
                         if (Convert.ToBoolean(dic["Status"].Trim()))
                         {
-                            string messageStr = dic["Data"].Trim();
+                            string messageStr = dic["Data"]?.Trim();
 
                             if (string.IsNullOrWhiteSpace(messageStr))
                             {
@@ -2132,12 +2149,9 @@ namespace 生成二维码
                                 {
                                     var materialInfo = JsonConvert.DeserializeObject<DataTable>(messageStr);
 
-                                    // All existing rows are deleted before the insert. If parsing,
-                                    // the insert or the batch fails after this point, the table
-                                    // may be left empty until the next successful update.
+                                    // All existing rows are deleted in the same transaction as the
+                                    // insert, so a failed update keeps the table as it was.
                                     string deleteStr = "delete from material";
-
-                                    new SQLiteHelper().ExecuteNonQuery(deleteStr);
 
                                     StringBuilder strSql = new StringBuilder();
                                     strSql.Append("insert into Material(");
@@ -2181,7 +2195,7 @@ namespace 生成二维码
                                         listPara.Add(cmdParms);
                                     }
 
-                                    new SQLiteHelper().ExecuteNonQueryBatch(sqlAddStr, listPara);
+                                    new SQLiteHelper().ExecuteNonQueryBatch(sqlAddStr, listPara, deleteStr);
 
                                     MessageBox.Show("更新数据成功！");
 

@@ -55,9 +55,11 @@ namespace 生成二维码
                     InitName = InitName.IndexOf('$') == 1 ? InitName.Split('$')[1].ToString() : InitName;
                     if (InitName == "telranex")
                     {
-                        // The path is rebuilt from the trimmed stem, so for "~$telranex.xlsx" it is
-                        // the plain "telranex.xlsx" in the top folder, not the file that was found.
-                        string sExeclPath = appDir + "\\" + InitName + Path.GetExtension(file);
+                        // The path is rebuilt from the trimmed stem in the folder the file was
+                        // found in, so for "~$telranex.xlsx" it is the plain "telranex.xlsx"
+                        // beside it; a prefixed template with no such file beside it is opened itself.
+                        string sExeclPath = Path.Combine(Path.GetDirectoryName(file), InitName + Path.GetExtension(file));
+                        sExeclPath = File.Exists(sExeclPath) ? sExeclPath : file;
                         if (Path.GetExtension(file) == ".xlsx" || Path.GetExtension(file) == ".xls")
                         {
                             dgvload_Excle(sExeclPath);
@@ -255,9 +257,9 @@ namespace 生成二维码
             int iCurLen;
             for (int i = 0; i < iTableR; i++)
             {
-                if (dgData[i, colIndex] != null)
+                if (dgData[colIndex, i].Value != null)
                 {
-                    iCurLen = Encoding.Default.GetBytes(dgData[i, colIndex].ToString().Trim()).Length;
+                    iCurLen = Encoding.Default.GetBytes(dgData[colIndex, i].Value.ToString().Trim()).Length;
                     if (iCurLen > iMaxLen)
                         iMaxLen = iCurLen;
                 }
@@ -278,9 +280,10 @@ namespace 生成二维码
             if (openFileDialog1.ShowDialog() == DialogResult.Cancel) return;
             try
             {
-                // A failed or unknown read returns null, and the next line then throws inside the
-                // try, which surfaces as an exception message.
+                // A failed or unknown read returns null (a failed read has shown its message), and
+                // the import stops.
                 DataTable dtNew = GetDataFromExcelByCom(openFileDialog1.FileName);
+                if (dtNew == null) return;
                 #region 掐头去尾
                 List<int> indexList = new List<int>();
                 for (int i = 0; i < dtNew.Rows.Count; i++)
@@ -309,6 +312,12 @@ namespace 生成二维码
                 #endregion
 
                 #region 列名   
+                // No template was found when the form loaded.
+                if (_dgvExecl == null)
+                {
+                    MessageBox.Show("导入Excel模板错误，规定Excel模板不存在");
+                    return;
+                }
                 // The headers are compared as trimmed sets plus a count, so column order does not
                 // matter. Duplicate names can still pass when the counts agree.
                 List<string> dgvList = new List<string>();
@@ -358,8 +367,11 @@ namespace 生成二维码
                 DataTable dataTable = new SQLiteHelper().ExecuteQuery(sql,
                     SQLiteHelper.MakeSQLiteParameter("@machinecode", DbType.String, machineCode),
                     SQLiteHelper.MakeSQLiteParameter("@role", DbType.String, role));
-                // Row 0 is read without a count check, so a machine that is not registered in the
-                // register table throws here.
+                if (dataTable.Rows.Count == 0)
+                {
+                    MessageBox.Show("注册信息未找到！");
+                    return;
+                }
                 string name = dataTable.Rows[0]["name"].ToString().Trim();
                 string code = dataTable.Rows[0]["code"].ToString().Trim();
                 this.Cursor = Cursors.WaitCursor;
@@ -420,8 +432,9 @@ namespace 生成二维码
                     return null;
                 return data;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return null;
             }
         }
@@ -469,11 +482,11 @@ namespace 生成二维码
                     string strdata = data.Rows[i][j].ToString().Trim();
                     foreach (var item in _RequiredFields)
                     {
-                        // The header is compared with the whole stored value, so for yellow
-                        // entries it must equal the text including the "Time," prefix.
-                        if (data.Columns[j].ToString() == item.Value)
+                        // The header is compared with the stored value, with or without its
+                        // "Time," prefix.
+                        if (data.Columns[j].ToString() == item.Value || "Time," + data.Columns[j] == item.Value)
                         {
-                            if (item.Value.Split(',').Length > 1)//时间
+                            if (item.Value.StartsWith("Time,"))//时间
                             {
                                 DateTime time = new DateTime();
                                 if (strdata == "")
@@ -660,7 +673,7 @@ namespace 生成二维码
                     // The filter counts rows anywhere in the table that share the material,
                     // supplier and batch. More than one means a duplicate, which is reported at
                     // the first row after the first one in the table.
-                    if (i > 0 && dtNew.Select($"物料号='{strMaterialCode}' and 供应商编码='{strSupplierCode}' and 批次号='{materialDate}'").Length > 1)
+                    if (i > 0 && dtNew.Select($"物料号='{strMaterialCode.Replace("'", "''")}' and 供应商编码='{strSupplierCode.Replace("'", "''")}' and 批次号='{materialDate.Replace("'", "''")}'").Length > 1)
                     {
                         flag = false;
                         MessageBox.Show("第" + (i + 1) + "行，供应商编码为:" + strSupplierCode + "物料号为:" + strMaterialCode + "批次号为:" + materialDate + "数据已存在");
@@ -1033,15 +1046,12 @@ namespace 生成二维码
                             dtNew2.Rows.Clear();
                             // Each supplier code gets its own ASN, its own package numbering
                             // starting at 1, and its own box count.
+                            cbx_SupplierId.Items.Clear();
                             foreach (var iu in dtNew1.Rows.Cast<DataRow>().GroupBy(dr => dr["供应商编码"].ToString()))
                             {
-                                // Codes are appended on every import and are never cleared or
-                                // deduplicated, so repeated imports list the same code more than
-                                // once.
+                                // The list was cleared above, so it holds this import's codes.
                                 cbx_SupplierId.Items.Add(iu.Key);
-                                // The single quote in the filter is not escaped, so a supplier
-                                // code containing ' breaks the Select expression.
-                                DataRow[] rows = dtNew1.Select($"供应商编码='{iu.Key}'");
+                                DataRow[] rows = dtNew1.Select($"供应商编码='{iu.Key.Replace("'", "''")}'");
                                 string code = iu.Key + RandomNum();//原ASN
 
                                 for (int i = 0; i < rows.Length; i++)
@@ -1544,9 +1554,7 @@ namespace 生成二维码
                     XRZQZASN xtrreport = new XRZQZASN(dataTable);
                     // Silences the margins prompt so the batch can run without interruption.
                     xtrreport.PrintingSystem.ShowMarginsWarning = false;
-                    // The printer name is set to the ASN text, so the print target depends on a
-                    // printer existing under that name.
-                    xtrreport.PrinterName = znaa.Kay.ASN;
+                    // Each ASN is its own print job on the default printer.
                     xtrreport.Print();
                 }
             }
@@ -1679,7 +1687,7 @@ namespace 生成二维码
                     {
                         if (Convert.ToBoolean(_dicUpdateLocalMaterialInfo["Status"].Trim()))
                         {
-                            string strMessage2 = _dicUpdateLocalMaterialInfo["Data"].Trim();
+                            string strMessage2 = _dicUpdateLocalMaterialInfo["Data"]?.Trim();
                             if (string.IsNullOrWhiteSpace(strMessage2))
                             {
                                 if (role == "供应商")
@@ -1698,11 +1706,9 @@ namespace 生成二维码
                                     // Data is itself a JSON string holding a table. It must
                                     // contain every column read below, or the indexing throws.
                                     DataTable dt = JsonConvert.DeserializeObject<DataTable>(strMessage2);
-                                    // Every local material row is deleted before the insert. If
-                                    // the batch insert then fails, the table stays empty until the
-                                    // next successful update.
+                                    // Every local material row is deleted in the same transaction
+                                    // as the insert, so a failed update keeps the table.
                                     string SQLString = "delete from material";
-                                    new SQLiteHelper().ExecuteNonQuery(SQLString);
                                     StringBuilder strSql = new StringBuilder();
                                     strSql.Append("insert into Material(");
                                     strSql.Append("Name,Code,Spec,Customer,MaterialClass,MinInventory,OptimisticLockField");
@@ -1744,7 +1750,7 @@ namespace 生成二维码
 
                                         cmdParms.Add(parameters);
                                     }
-                                    new SQLiteHelper().ExecuteNonQueryBatch(sqlString, cmdParms);
+                                    new SQLiteHelper().ExecuteNonQueryBatch(sqlString, cmdParms, SQLString);
                                     MessageBox.Show("更新数据成功！");
                                 }
                                 catch (Exception ex)

@@ -55,9 +55,10 @@ namespace 生成二维码
         }
 
         /// <summary>
-        /// Runs the statement once per parameter set, all in one transaction.
+        /// Runs first (when given), then the statement once per parameter set, all in one
+        /// transaction.
         /// </summary>
-        public int ExecuteNonQueryBatch(string sql, List<SQLiteParameter[]> parameterSets)
+        public int ExecuteNonQueryBatch(string sql, List<SQLiteParameter[]> parameterSets, string first = null)
         {
             int rows = 0;
             using (SQLiteConnection connection = new SQLiteConnection(connectionString))
@@ -65,6 +66,13 @@ namespace 生成二维码
                 connection.Open();
                 using (SQLiteTransaction transaction = connection.BeginTransaction())
                 {
+                    if (first != null)
+                    {
+                        using (SQLiteCommand command = new SQLiteCommand(first, connection, transaction))
+                        {
+                            command.ExecuteNonQuery();
+                        }
+                    }
                     foreach (SQLiteParameter[] parameters in parameterSets)
                     {
                         using (SQLiteCommand command = new SQLiteCommand(sql, connection, transaction))

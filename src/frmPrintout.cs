@@ -50,7 +50,11 @@ namespace 生成二维码
                     name = name.IndexOf('$') == 1 ? name.Split('$')[1] : name;
                     if (Text == name)
                     {
-                        string fileName = path + "\\" + name + Path.GetExtension(s);
+                        // The template is opened from the folder it was found in, under the name
+                        // without its prefix, as for an Excel owner file "~$合肥" beside "合肥"; a
+                        // prefixed template with no such file beside it is opened itself.
+                        string fileName = Path.Combine(Path.GetDirectoryName(s), name + Path.GetExtension(s));
+                        fileName = File.Exists(fileName) ? fileName : s;
                         // Only a matching Excel file builds the columns. A matching file of
                         // another type still ends the search without loading anything.
                         if (Path.GetExtension(s) == ".xlsx" || Path.GetExtension(s) == ".xls")
@@ -213,9 +217,9 @@ namespace 生成二维码
             int bytes = 0;
             for (int i = 0; i < build; i++)
             {
-                if (dgData[i, colIndex] != null)
+                if (dgData[colIndex, i].Value != null)
                 {
-                    bytes = Encoding.Default.GetBytes(dgData[i, colIndex].ToString().Trim()).Length;
+                    bytes = Encoding.Default.GetBytes(dgData[colIndex, i].Value.ToString().Trim()).Length;
                     if (bytes > ColWidth)
                     {
                         ColWidth = bytes;
@@ -239,6 +243,7 @@ namespace 生成二维码
                 // GetDataFromExcelByCom also refreshes _RequiredFields from the chosen file's
                 // colours before the rows are checked.
                 var data =GetDataFromExcelByCom(ofd.FileName);
+                if (data == null) { return; }
                 var index = new List<int>();
                 for (int i = 0; i < data.Rows.Count; i++)
                 {
@@ -331,9 +336,10 @@ namespace 生成二维码
                 if (dataTable == null) { return null; }
                 return dataTable;
             }
-            catch
+            catch (Exception ex)
             {
-                // Any load failure returns null rather than throwing.
+                // A load failure shows its own message and returns null, and the import stops.
+                MessageBox.Show(ex.Message);
                 return null;
             }
         }
@@ -362,9 +368,7 @@ namespace 生成二维码
                 }
                 if (color.ToArgb() == c_yel.ToArgb())
                 {
-                    // GetDGV_Data treats any value that splits on ',' into more than one part as a
-                    // date column. A red header containing a comma is therefore checked as a date
-                    // too.
+                    // GetDGV_Data treats a value starting with "Time," as a date column.
                     dic.Add(i,"Time,"+ v_str);
                 }
             }
@@ -425,7 +429,7 @@ namespace 生成二维码
                             // A date column reports an empty or unparseable cell and moves on to
                             // the next column. The stored value becomes the parsed DateTime in the
                             // current culture's format.
-                            if (key.Value.Split(',').Length>1)
+                            if (key.Value.StartsWith("Time,"))
                             {
                                 DateTime dtime = new DateTime();
                                 if (value == "")

@@ -66,13 +66,16 @@ namespace LabelPrinting.Tests
                 Assert.Contains(AsnLine("6600012345", "前保险杠支架", "120102", "50", "50", "1"), pages);
                 Assert.Contains("xrtc_ASN: " + asn1 + "\r\nxrTableCell2: 供应商\r\nxrtc_SupplierId: G1001\r\nxrtc_SupplierName: 恒达汽车零部件有限公司", pages);
 
+                // A print job per ASN on the default printer.
                 Call(form, "btn_BatchPrintASN_Click", null, EventArgs.Empty);
-                string[] asns = Rows(form).Select(r => r["订单号"].ToString()).Distinct().ToArray();
-                Assert.Equal(asns.Select(a => a + ".txt").OrderBy(a => a), Directory.GetFiles(printer).Select(Path.GetFileName).OrderBy(a => a));
-                string sheet2 = File.ReadAllText(Path.Combine(printer, asns.Single(a => a != asn1) + ".txt"));
+                Assert.Equal(new[] { "Default.txt" }, Directory.GetFiles(printer).Select(Path.GetFileName));
+                string[] jobs = Regex.Split(File.ReadAllText(Path.Combine(printer, "Default.txt")), "==== Default [^=]* ====\r\n").Skip(1).ToArray();
+                Assert.Equal(2, jobs.Length);
+                string sheet1 = jobs.Single(j => j.Contains("xrtc_ASN: " + asn1 + "\r\n"));
+                string sheet2 = jobs.Single(j => j != sheet1);
                 Assert.Single(Regex.Matches(sheet2, "第\\d+页"));
                 Assert.Contains(AsnLine("6600023456", "缓冲泡沫垫", "120101", "250", "100", "3"), sheet2);
-                Assert.Equal(2, Regex.Matches(File.ReadAllText(Path.Combine(printer, asn1 + ".txt")), "第\\d+页").Count);
+                Assert.Equal(2, Regex.Matches(sheet1, "第\\d+页").Count);
             }
         }
 

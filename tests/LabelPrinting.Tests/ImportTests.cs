@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using Xunit;
 using 生成二维码;
 using static LabelPrinting.Tests.TestEnvironment;
@@ -89,6 +92,76 @@ namespace LabelPrinting.Tests
                 Assert.Empty(Import(form, CustomerHeader, new[] { "7700034567", "", "N2001", "", "20260105", "50", "25" }));
                 AssertPackages(Rows(form), "N2001", @"^N2001\d{16}$", "25", "25");
             }
+
+            // A template without a sheet for the role gives the screen no columns to import into.
+            WithTemplate("宁波英瑞杰.xlsx", book => book.RemoveSheetAt(book.GetSheetIndex("客户")), () =>
+            {
+                using (FrmNGBJalnolia form = new FrmNGBJalnolia { Text = "宁波英瑞杰" })
+                {
+                    form.Show();
+                    Assert.Equal(new[] { "导入Excel模板错误，规定Excel模板不存在" },
+                        Import(form, CustomerHeader, new[] { "7700034567", "", "N2001", "", "20260105", "50", "25" }));
+                }
+            });
+        }
+
+        private static Form Screen(string form, string text)
+        {
+            Form screen = (Form)Activator.CreateInstance(typeof(FrmMain).Assembly.GetType("生成二维码." + form));
+            screen.Text = text;
+            return screen;
+        }
+
+        [Theory]
+        [InlineData("Ixlarix.xlsx", "FrmIxlarix", "Ixlarix", "Material Code")]
+        [InlineData("合肥.xlsx", "frmPrintout", "合肥", "物料号")]
+        [InlineData("宁波英瑞杰.xlsx", "FrmNGBJalnolia", "宁波英瑞杰", "物料号")]
+        [InlineData("telranex.xlsx", "FrmCALNETIA", "打印迈睿达标签", "物料号")]
+        [InlineData("telranex.xlsx", "FrmPrintDALTETECLabel", "打印吉利标签", "物料号")]
+        public void TemplateWithAPrefixInASubfolderGivesTheScreenItsColumns(string file, string form, string text, string first)
+        {
+            Reset();
+            string folder = Path.Combine(Base, "ExeclTemplate");
+            Directory.CreateDirectory(Path.Combine(folder, "sub"));
+            File.Move(Path.Combine(folder, file), Path.Combine(folder, "sub", "1$" + file));
+            try
+            {
+                using (Form screen = Screen(form, text))
+                {
+                    Assert.Empty(Messages(screen.Show));
+                    Assert.Equal(first, Field<DataGridView>(screen, "dgv_execl").Columns[0].HeaderText);
+                }
+            }
+            finally
+            {
+                File.Move(Path.Combine(folder, "sub", "1$" + file), Path.Combine(folder, file));
+            }
+        }
+
+        [Theory]
+        [InlineData("Ixlarix.xlsx", "Ixlarix", "FrmIxlarix", "Ixlarix", 7, "Column 8, row 1, LOT is blank! \r\n")]
+        [InlineData("宁波英瑞杰.xlsx", "供应商", "FrmNGBJalnolia", "宁波英瑞杰", 5, "第6列，第1行质量检验为空！\r\n")]
+        [InlineData("telranex.xlsx", "供应商", "FrmCALNETIA", "打印迈睿达标签", 5, "第6列，第1行质量检验为空！\r\n")]
+        [InlineData("telranex.xlsx", "供应商", "FrmPrintDALTETECLabel", "打印吉利标签", 5, "第6列，第1行质量检验为空！\r\n")]
+        public void YellowTemplateColumnIsADateTheImportMustFill(string file, string sheet, string form, string text, int column, string blank)
+        {
+            Reset();
+            WithTemplate(file, book =>
+            {
+                XSSFCellStyle yellow = (XSSFCellStyle)book.CreateCellStyle();
+                yellow.FillPattern = FillPattern.SolidForeground;
+                yellow.SetFillForegroundColor(new XSSFColor(new byte[] { 255, 255, 0 }));
+                book.GetSheet(sheet).GetRow(0).GetCell(column).CellStyle = yellow;
+            }, () =>
+            {
+                using (Form screen = Screen(form, text))
+                {
+                    screen.Show();
+                    Assert.Equal(new[] { blank }, file == "Ixlarix.xlsx"
+                        ? Import(screen, IxlarixHeader, new[] { "6600012345", "", "G1001", "", "20260105", "120" })
+                        : Import(screen, SupplierHeader, new[] { "6600012345", "", "G1001", "20260105", "120" }));
+                }
+            });
         }
 
         [Fact]
@@ -134,6 +207,7 @@ namespace LabelPrinting.Tests
             {
                 form.Show();
                 Assert.Equal(new[] { "Column 5, row 1, Batch is blank! \r\n" }, Import(form, IxlarixHeader, new[] { "6600012345", "", "G1001", "", "", "120" }));
+                Assert.Equal(new[] { "Line 1, Total PCS must be greater than 0" }, Import(form, IxlarixHeader, new[] { "6600012345", "", "G1001", "", "20260105", "abc" }));
                 Assert.Empty(Import(form, IxlarixHeader, new[] { "6600012345", "", "G1001", "", "20260105", "120" }));
                 DataRow[] rows = Rows(form);
                 Assert.Equal(new[] { "50", "50", "20" }, Column(rows, "QT"));

@@ -53,6 +53,10 @@ namespace LabelPrinting.Tests
             using (FrmMain main = new FrmMain())
             {
                 Form form = Open(main, "合肥");
+                // A file that is no workbook is refused with the reader's own message.
+                string bad = Path.Combine(Base, "bad.xlsx");
+                File.WriteAllText(bad, "hello");
+                Assert.DoesNotContain("Object reference", Assert.Single(Messages(() => ChooseFile(bad, () => Click(form, "btn_execl")))));
                 string[] row = { "6600012345", "支架", "A型", "100", "个", "B01", "G1001", "恒达", "2026-01-05" };
                 Assert.Equal(new[] { "第4列，第2行数量为空！\r\n" }, Messages(() => ChooseFile(Sheet("合肥",
                     (1, row), (2, row.Select((v, i) => i == 3 ? "" : v).ToArray())), () => Click(form, "btn_execl"))));

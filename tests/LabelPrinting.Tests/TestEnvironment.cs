@@ -125,6 +125,34 @@ namespace LabelPrinting.Tests
             return path;
         }
 
+        /// <summary>
+        /// Runs action with the shipped template file of ExeclTemplate changed by change, then puts
+        /// the shipped file back.
+        /// </summary>
+        public static void WithTemplate(string file, Action<XSSFWorkbook> change, Action action)
+        {
+            string path = Path.Combine(Base, "ExeclTemplate", file);
+            byte[] shipped = File.ReadAllBytes(path);
+            try
+            {
+                XSSFWorkbook book;
+                using (FileStream stream = File.OpenRead(path))
+                {
+                    book = new XSSFWorkbook(stream);
+                }
+                change(book);
+                using (FileStream stream = File.Create(path))
+                {
+                    book.Write(stream);
+                }
+                action();
+            }
+            finally
+            {
+                File.WriteAllBytes(path, shipped);
+            }
+        }
+
         /// <summary>A one-sheet workbook of the rows, the header first (missing cells stay blank).</summary>
         public static string Sheet(params string[][] rows)
         {

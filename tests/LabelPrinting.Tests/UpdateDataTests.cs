@@ -50,6 +50,7 @@ namespace LabelPrinting.Tests
             using (Form screen = Open("FrmPrintDALTETECLabel"))
             {
                 Assert.Equal(new[] { "注册信息未找到！" }, Messages(() => Call(screen, "btn_UpMaterialInfo_Click", null, EventArgs.Empty)));
+                Assert.Equal(new[] { "注册信息未找到！" }, Import(screen, SupplierHeader, new[] { "6600012345", "", "", "260105", "120" }));
             }
             Assert.Empty(Materials());
         }
