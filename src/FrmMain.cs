@@ -384,13 +384,7 @@ namespace 生成二维码
 
         private void btn_All_Click(object sender, EventArgs e)
         {
-            // This loop matches TabPageRemove and removes from the end for the same reason.
-            for (int i = tc_From.TabCount - 1; i >= 0; i--)
-            {
-                TabPage tabPage = tc_From.TabPages[i];
-                tc_From.TabPages.RemoveAt(i);
-                tabPage.Dispose();
-            }
+            TabPageRemove();
         }
 
         private void btn_About_Click(object sender, EventArgs e)
